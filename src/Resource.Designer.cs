@@ -1,0 +1,7 @@
+namespace Jalvino;
+public partial class Resource : _Microsoft.Android.Resource.Designer.ResourceConstant
+{
+    public Resource()
+    {
+    }
+}
