@@ -27,7 +27,7 @@ namespace Jalvino
 
 
         private string Token = "YOUR_API_TOKEN";
-        private string ClientAdres = "https://api.example/";
+        private string ClientAdres = Preferences.Get("API_Adres", "https://api.example/");
         private int APItimeout = 6000;
 
 

@@ -94,7 +94,7 @@ namespace Jalvino
                                     break;
                                 case "name":
                                     GName = Codes2D[w, 1];
-                                    GURL = "http://203.0.113.10/" + GName + "/";
+                                    GURL = Preferences.Get("LIC_Web", "http://203.0.113.10/") + GName + "/";
                                     checkCount |= 1 << 2;
                                     break;
                                 case "einddatum":
@@ -275,7 +275,7 @@ namespace Jalvino
                                 try
                                 {
 
-                                    tm3 = CheckClient.DownloadString("http://203.0.113.20/Activatie/" + result.Substring(0, 12) + ".txt");
+                                    tm3 = CheckClient.DownloadString(Preferences.Get("LIC_Activatie", "http://203.0.113.20/Activatie/") + result.Substring(0, 12) + ".txt");
                                     Gym = "/var/www/html/Activatie/" + result.Substring(0, 12) + ".txt";
                                 }
 
@@ -456,7 +456,7 @@ namespace Jalvino
 
                         if (Gym.Length > 0)
                         {
-                            SFTP s = new SFTP("203.0.113.20");
+                            SFTP s = new SFTP(Preferences.Get("LIC_SFTP", "203.0.113.20"));
                             s.deleteFile(Gym);
                         }
                         QrResultAvailable(new[] { LicTime, GName }, EventArgs.Empty);
@@ -671,7 +671,7 @@ namespace Jalvino
             try
             {
                 WebClient vidlink = new WebClient();
-                var x1 = vidlink.DownloadString("http://203.0.113.30/VideoLink/" + RText + ".txt");
+                var x1 = vidlink.DownloadString(Preferences.Get("VID_Link", "http://203.0.113.30/VideoLink/") + RText + ".txt");
                 if (x1.Contains("http://") | x1.Contains("https://"))
                 {
                     vid = new VidResult()

@@ -1,9 +1,5 @@
 using CommunityToolkit;
-using Jalvino.Data;
-using Jalvino.Resources.Styles;
 using Jalvino.Screens;
-using Jalvino.Screens.Class_Team;
-using Jalvino.Screens.Extra;
 using RGPopup.Maui.Pages;
 using RGPopup.Maui.Services;
 using Font = Microsoft.Maui.Font;

@@ -1,4 +1,3 @@
-using Jalvino.ModelDb;
 
 namespace Jalvino
 {

@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Core;
-using Jalvino.Properties;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Layouts;

@@ -415,7 +415,7 @@ namespace Jalvino.Screens {
 
                 // save normal
                 curBio = new BioProfile {
-                    Birthday = DPBirthday.Date.ToString("dd-MM-yyyy"),
+                    Birthday = DPBirthday.Date.Value.ToString("dd-MM-yyyy"),
                     Email = EEmail.Text,
                     Name = EName.Text,
                     Surname = ESurname.Text,

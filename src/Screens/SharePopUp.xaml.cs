@@ -1,10 +1,7 @@
-using Jalvino.Models;
-using Jalvino.Services;
 using Microsoft.Maui;
 using Newtonsoft.Json;
 using RGPopup.Maui.Pages;
 using System;
-using Language;
 
 
 namespace Jalvino.Screens;

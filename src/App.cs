@@ -1,0 +1,6 @@
+namespace Jalvino
+{
+    public class App : Application
+    {
+    }
+}

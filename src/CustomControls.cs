@@ -1,0 +1,14 @@
+namespace Jalvino
+{
+    public class CustomEntry : Entry
+    {
+    }
+
+    public class CustomDatePicker : DatePicker
+    {
+    }
+
+    public class CustomEditor : Editor
+    {
+    }
+}

@@ -1,0 +1,230 @@
+// Platform stand-in: plays the Android host for the start example and the tests. MAUI's Essentials
+// throw on plain net10.0, so this installs small implementations through MAUI's own hooks (most are
+// internal, so they are reached by reflection): a dispatcher and main thread that run at once,
+// in-memory Preferences, an Android DeviceInfo, pickers that hand back a file given to them, Share
+// and Vibration that record what they are asked, and alerts and prompts answered from Answers.
+using System.Collections.Concurrent;
+using System.Reflection;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
+using Microsoft.Maui.Controls.Internals;
+using Microsoft.Maui.Devices;
+using Microsoft.Maui.Dispatching;
+using Microsoft.Maui.Media;
+using Microsoft.Maui.Storage;
+
+namespace AndroidHost;
+
+public static class Host
+{
+    public static readonly ConcurrentQueue<object> Answers = new();
+    public static readonly ConcurrentQueue<string> Alerts = new();
+    public static readonly ConcurrentQueue<object> Shared = new();
+    public static int Vibrations;
+    public static string PickedFile;
+
+    static bool installed;
+
+    public static void Install()
+    {
+        if (installed) return;
+        installed = true;
+        DispatcherProvider.SetCurrent(new Provider());
+        Hook(typeof(Preferences), "SetDefault", new Prefs());
+        Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => true), (Action<Action>)(a => a()));
+        Hook(typeof(DeviceInfo), "SetCurrent", new Device());
+        Hook(typeof(FilePicker), "SetDefault", new Picker());
+        Hook(typeof(MediaPicker), "SetDefault", new Picker());
+        Hook(typeof(Share), "SetDefault", new Sharer());
+        Hook(typeof(Vibration), "SetDefault", new Vibrator());
+    }
+
+    static void Hook(Type type, string method, params object[] args) =>
+        type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+
+    /// <summary>Opens the application's window as Android does, and answers its alerts.</summary>
+    public static Window Start(Application app)
+    {
+        var window = (Window)((IApplication)app).CreateWindow(null);
+        Attach(window);
+        window.Page?.SendAppearing();
+        return window;
+    }
+
+    /// <summary>Shows a page in a navigation page in a new application's window.</summary>
+    public static NavigationPage Show(Page page)
+    {
+        var app = new Application { MainPage = new NavigationPage(page) };
+        Start(app);
+        return (NavigationPage)app.MainPage;
+    }
+
+    static void Attach(Window window)
+    {
+        var manager = typeof(Window).GetProperty("AlertManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+        var subscription = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.DelegateAlertSubscription")
+            .GetConstructors()[0].Invoke(new object[] {
+                (Func<Page, AlertArguments, Task<bool>>)((p, a) => Task.FromResult(Answer(a.Title, a.Message, a.Accept != null, false))),
+                (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Task.FromResult(Answer(a.Title, "", true, a.Cancel))),
+                (Func<Page, PromptArguments, Task<string>>)((p, a) => Task.FromResult(Answer<string>(a.Title, a.Message, true, null))),
+                (Func<object>)(() => null) });
+        manager.GetType().GetField("_subscription", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, subscription);
+        Enable(window.Page);
+        window.DescendantAdded += (s, e) => Enable(e.Element);
+    }
+
+    static void Enable(Element element)
+    {
+        if (element is Page page) page.IsPlatformEnabled = true;
+    }
+
+    static T Answer<T>(string title, string message, bool asks, T none)
+    {
+        Alerts.Enqueue(title + ": " + message);
+        return asks && Answers.TryDequeue(out var answer) ? (T)answer : none;
+    }
+
+    /// <summary>Delivers a tap to each tap gesture of the view.</summary>
+    public static void Tap(View view)
+    {
+        var send = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+            send.Invoke(tap, new object[] { view, null });
+    }
+
+    class Provider : IDispatcherProvider
+    {
+        readonly Dispatcher dispatcher = new();
+
+        public IDispatcher GetForCurrentThread() => dispatcher;
+    }
+
+    class Dispatcher : IDispatcher
+    {
+        public bool IsDispatchRequired => false;
+
+        public bool Dispatch(Action action)
+        {
+            action();
+            return true;
+        }
+
+        public bool DispatchDelayed(TimeSpan delay, Action action)
+        {
+            Task.Delay(delay).ContinueWith(_ => action());
+            return true;
+        }
+
+        public IDispatcherTimer CreateTimer() => new Timer();
+    }
+
+    class Timer : IDispatcherTimer
+    {
+        System.Threading.Timer timer;
+
+        public TimeSpan Interval { get; set; }
+        public bool IsRepeating { get; set; } = true;
+        public bool IsRunning => timer != null;
+
+        public event EventHandler Tick;
+
+        public void Start() => timer ??= new System.Threading.Timer(_ =>
+        {
+            if (!IsRepeating) Stop();
+            Tick?.Invoke(this, EventArgs.Empty);
+        }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+
+        public void Stop()
+        {
+            timer?.Dispose();
+            timer = null;
+        }
+    }
+
+    class Prefs : IPreferences
+    {
+        readonly ConcurrentDictionary<string, object> values = new();
+
+        static string Key(string key, string shared) => shared + "/" + key;
+
+        public bool ContainsKey(string key, string sharedName = null) => values.ContainsKey(Key(key, sharedName));
+
+        public void Remove(string key, string sharedName = null) => values.TryRemove(Key(key, sharedName), out _);
+
+        public void Clear(string sharedName = null)
+        {
+            foreach (var key in values.Keys.Where(k => k.StartsWith(sharedName + "/")))
+                values.TryRemove(key, out _);
+        }
+
+        public void Set<T>(string key, T value, string sharedName = null)
+        {
+            if (value == null) Remove(key, sharedName);
+            else values[Key(key, sharedName)] = value;
+        }
+
+        public T Get<T>(string key, T defaultValue, string sharedName = null) =>
+            values.TryGetValue(Key(key, sharedName), out var value) ? (T)Convert.ChangeType(value, typeof(T)) : defaultValue;
+    }
+
+    class Device : IDeviceInfo
+    {
+        public string Model => "Stand-in";
+        public string Manufacturer => "Stand-in";
+        public string Name => "Stand-in";
+        public string VersionString => "14";
+        public Version Version => new(14, 0);
+        public DevicePlatform Platform => DevicePlatform.Android;
+        public DeviceIdiom Idiom => DeviceIdiom.Phone;
+        public DeviceType DeviceType => DeviceType.Virtual;
+    }
+
+    class Picker : IFilePicker, IMediaPicker
+    {
+        static FileResult Picked() => PickedFile == null ? null : new FileResult(PickedFile);
+
+        public bool IsCaptureSupported => false;
+
+        public Task<FileResult> PickAsync(PickOptions options = null) => Task.FromResult(Picked());
+
+        public Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => Task.FromResult<IEnumerable<FileResult>>(new[] { Picked() });
+
+        public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => Task.FromResult(Picked());
+
+        public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions options = null) => Task.FromResult(new List<FileResult> { Picked() });
+
+        public Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null) => Task.FromResult<FileResult>(null);
+
+        public Task<FileResult> PickVideoAsync(MediaPickerOptions options = null) => Task.FromResult(Picked());
+
+        public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions options = null) => Task.FromResult(new List<FileResult> { Picked() });
+
+        public Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null) => Task.FromResult<FileResult>(null);
+    }
+
+    class Sharer : IShare
+    {
+        public Task RequestAsync(ShareTextRequest request) => Record(request);
+
+        public Task RequestAsync(ShareFileRequest request) => Record(request);
+
+        public Task RequestAsync(ShareMultipleFilesRequest request) => Record(request);
+
+        static Task Record(object request)
+        {
+            Shared.Enqueue(request);
+            return Task.CompletedTask;
+        }
+    }
+
+    class Vibrator : IVibration
+    {
+        public bool IsSupported => true;
+
+        public void Vibrate() => Interlocked.Increment(ref Vibrations);
+
+        public void Vibrate(TimeSpan duration) => Vibrate();
+
+        public void Cancel() { }
+    }
+}
