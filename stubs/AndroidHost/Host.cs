@@ -62,12 +62,14 @@ public static class Host
     static void Attach(Window window)
     {
         var manager = typeof(Window).GetProperty("AlertManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-        var subscription = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.DelegateAlertSubscription")
-            .GetConstructors()[0].Invoke(new object[] {
+        var type = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.DelegateAlertSubscription");
+        var none = System.Linq.Expressions.Expression.Lambda(type.GetConstructors()[0].GetParameters()[3].ParameterType,
+            System.Linq.Expressions.Expression.Constant(null, type.GetInterfaces()[0])).Compile();
+        var subscription = type.GetConstructors()[0].Invoke(new object[] {
                 (Func<Page, AlertArguments, Task<bool>>)((p, a) => Task.FromResult(Answer(a.Title, a.Message, a.Accept != null, false))),
                 (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Task.FromResult(Answer(a.Title, "", true, a.Cancel))),
                 (Func<Page, PromptArguments, Task<string>>)((p, a) => Task.FromResult(Answer<string>(a.Title, a.Message, true, null))),
-                (Func<object>)(() => null) });
+                none });
         manager.GetType().GetField("_subscription", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, subscription);
         Enable(window.Page);
         window.DescendantAdded += (s, e) => Enable(e.Element);

@@ -26,6 +26,41 @@ public abstract class Fixture
         Data = Path.Combine(home, "Data");
         Directory.CreateDirectory(Path.Combine(Data, "History"));
         new Translate();
+        Preferences.Set("API_Adres", Server + "api/");
+        Preferences.Set("LIC_Web", Server);
+        Preferences.Set("LIC_Activatie", Server + "Activatie/");
+        Preferences.Set("LIC_SFTP", "127.0.0.1");
+        Preferences.Set("VID_Link", Server + "VideoLink/");
+        Preferences.Set("MAIL_SMTP", "127.0.0.1");
+        Preferences.Set("MAIL_Port", SmtpPort);
+    }
+
+    static readonly Lazy<(string, int)> server = new(StartServer);
+
+    /// <summary>The root URL of the gym server stand-in, started once for all tests.</summary>
+    public static string Server => server.Value.Item1;
+
+    public static int SmtpPort => server.Value.Item2;
+
+    static (string, int) StartServer()
+    {
+        int port = FreePort(), smtp = FreePort();
+        string dll = AppContext.BaseDirectory.Replace("/tests/Jalvino.Tests/", "/stubs/GymServer/") + "GymServer.dll";
+        var process = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --urls http://127.0.0.1:{port} --smtp {smtp}") { RedirectStandardOutput = true });
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => process.Kill();
+        string url = $"http://127.0.0.1:{port}/";
+        using var client = new HttpClient();
+        Until(() => { try { return client.GetAsync(url + "mails").Result.IsSuccessStatusCode; } catch { return false; } });
+        return (url, smtp);
+    }
+
+    static int FreePort()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
     }
 
     protected void Write(string name, params string[] lines) => File.WriteAllLines(Path.Combine(Data, name), lines);
