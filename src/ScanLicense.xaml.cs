@@ -171,7 +171,7 @@ namespace Jalvino
         /// items give a two-button alert and then manual entry. Three items give a one-button
         /// alert.
         /// </summary>
-        private void QRHandler_QrResultAvailable(object sender, EventArgs e)
+        internal void QRHandler_QrResultAvailable(object sender, EventArgs e)
         {
             string[] WrongTerminal = {"",""};
             if (sender.GetType().Equals(WrongTerminal.GetType()) & ((string[])sender).Length< 3)

@@ -346,12 +346,8 @@ namespace Jalvino
                 {
                     if (Workout.Style.Week)
                     {
-                        loadweek(Workout, System.IO.Path.Combine(HistoryPath, button.Text + ".txt"));
+                        WorkoutPage = loadweek(Workout, System.IO.Path.Combine(HistoryPath, button.Text + ".txt"), GetScreenSize());
                         Navigation.PushAsync(WorkoutPage);
-                        // The handler is attached only after loadweek has set CurrentPage, so the
-                        // initial tab selection does not write to Workout.txt. Only later tab
-                        // changes are stored.
-                        WorkoutPage.CurrentPageChanged += WorkoutPage_CurrentPageChanged;
                     }
                     else
                     {
@@ -378,9 +374,9 @@ namespace Jalvino
             }
         }
 
-        private void loadweek(Workout Workout, string path)
+        internal static TabbedPage loadweek(Workout Workout, string path, HuidigeWorkout.ScreenSize SizeOfScreen)
         {
-            WorkoutPage = new TabbedPage
+            TabbedPage WorkoutPage = new TabbedPage
             {
                 Title = "",
                 BarBackgroundColor = Colors.White,
@@ -395,7 +391,7 @@ namespace Jalvino
                 // needs at least Days * Weeks entries.
                 int week = 1 + ((i + 1) - day) / Workout.Style.Days;
 #pragma warning disable CA1416 // This call site is reachable on all platforms. 'HuidigeWorkout' is unsupported on: 'ios'
-                HuidigeWorkout WorkoutPageweek = new HuidigeWorkout(Workout.Days[i], Workout.Style, GetScreenSize(), Workout.Days.Length, path, false);
+                HuidigeWorkout WorkoutPageweek = new HuidigeWorkout(Workout.Days[i], Workout.Style, SizeOfScreen, Workout.Days.Length, path, false);
 #pragma warning restore CA1416 // This call site is reachable on all platforms. 'HuidigeWorkout' is unsupported on: 'ios'
                 WorkoutPageweek.Index = i;
                 WorkoutPageweek.Title = week.ToString() + "." + day.ToString();
@@ -404,10 +400,16 @@ namespace Jalvino
             // Workout.IndexOfDay must be a valid tab index, otherwise this throws into the
             // caller's catch.
             WorkoutPage.CurrentPage = WorkoutPage.Children[Workout.IndexOfDay];
+            // The handler is attached only after CurrentPage is set, so the initial tab selection
+            // does not write to Workout.txt. Only later tab changes are stored.
+            WorkoutPage.CurrentPageChanged += WorkoutPage_CurrentPageChanged;
+            return WorkoutPage;
         }
 
-        private void WorkoutPage_CurrentPageChanged(object sender, EventArgs e)
+        private static void WorkoutPage_CurrentPageChanged(object sender, EventArgs e)
         {
+            TabbedPage WorkoutPage = (TabbedPage)sender;
+            string WorkoutPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Data", "Workout.txt");
             try
             {
                 if (typeof(HuidigeWorkout).Equals(WorkoutPage.CurrentPage.GetType()))
