@@ -1,0 +1,176 @@
+using System.Net.Http.Headers;
+using System.Text;
+using SkiaSharp;
+using ZXing;
+
+namespace Jalvino.Tests;
+
+public class GymServiceTests : Fixture
+{
+    static readonly HttpClient http = new();
+
+    static HttpResponseMessage Api(HttpMethod method, string path, string json = null)
+    {
+        var request = new HttpRequestMessage(method, Server + "api/" + path);
+        request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", "YOUR_API_TOKEN");
+        if (json != null) request.Content = new StringContent(json, Encoding.UTF8, "application/json");
+        return http.Send(request);
+    }
+
+    Insight_API NewSporter(string mail)
+    {
+        Write("GYM.txt", "TestGym");
+        var api = new Insight_API(true);
+        Assert.True(api.putSporter("Jan Smit", new BioProfile { Name = "Jan", Surname = "Smit", Email = mail, Birthday = "01-01-1990", Gender = 1 }));
+        return api;
+    }
+
+    [Fact]
+    public void ProfileIsKeptByTheGymServiceAndDeleted()
+    {
+        string mail = Guid.NewGuid().ToString("N") + "@example.com";
+        NewSporter(mail);
+        int id = Preferences.Get("API_S_ID", -1);
+        Preferences.Remove("API_S_ID");
+        var api = NewSporter(mail);
+        Assert.Equal(id, Preferences.Get("API_S_ID", -1));
+
+        Assert.False(api.newBioAvailable(mail, out _));
+        Preferences.Set("API_S_UT", "2000-01-01 00:00:00");
+        Assert.True(api.newBioAvailable(mail, out string bio));
+        Assert.Contains("\"Surname\":\"Smit\"", bio);
+
+        api.deleteSporter();
+        Assert.False(Preferences.Get("Del_No_Internet", true));
+        Assert.Equal(System.Net.HttpStatusCode.NotFound, Api(HttpMethod.Get, "sporters?sporter_email_address=" + mail).StatusCode);
+    }
+
+    [Fact]
+    public void DeleteWithoutServerIsRetriedLater()
+    {
+        Write("GYM.txt", "TestGym");
+        Preferences.Set("API_Adres", "http://127.0.0.1:1/api/");
+        new Insight_API().deleteSporter("987654");
+        Assert.True(Preferences.Get("Del_No_Internet", false));
+        Assert.Equal("987654", Preferences.Get("Del_No_Internet_ID", ""));
+
+        Preferences.Set("API_Adres", Server + "api/");
+        new Insight_API(true);
+        Assert.False(Preferences.Get("Del_No_Internet", true));
+    }
+
+    [Fact]
+    public void CoachTrainingIsFoundSavedAndUpdated()
+    {
+        var api = NewSporter(Guid.NewGuid().ToString("N") + "@example.com");
+        var workout = new SWorkout
+        {
+            Style = new Style { Week = true, Days = 1, StyleNR = 11, Version = 1, Ename = "KRACHT", Progression = "2.5" },
+            Days = new[] { new Day {
+                PreCardio = new[] { new Cardio { Name = "Roeien", Time = "10", Distance = "1000", Units = new[] { "Minuten" } } },
+                Exercises = new[] { new Exercise { Name = "Squat", Repetitions = "10", Sets = 3, Log = 2, LogGroep = 1, UsedWeight = "60", Advice = "65", Units = new[] { "Kilogram" } } },
+                EndCardio = new Cardio[0] } },
+            Notes = new[] { "", Convert.ToBase64String(Encoding.ASCII.GetBytes("Diep zitten")), "" },
+            Videos = new[] { "https://videos.example/Squat.mp4" },
+        };
+        api.PutTraining("KRACHT", new InExport().SaveXMLFile(workout), true);
+        string trainingId = Preferences.Get("API_TW_ID", "");
+        Preferences.Remove("API_TW_ID");
+
+        Assert.Equal(trainingId, api.newTrainingAvailable(true, out SWorkout found).ToString());
+        Assert.Equal(-1, api.newTrainingAvailable(false, out _));
+        Assert.True(api.SaveWorkout(found));
+        Assert.Equal(new[] { "True;1;11;1;KRACHT;0;0", "2.5", "$@$", "Roeien;0;10;0;0;0;$1000$", "Squat;10;3;0;2;1;$60$;$65$" }, File.ReadAllLines(Path.Combine(Data, "Workout.txt")));
+        Assert.Equal("https://videos.example/Squat.mp4", Read("Vid.txt").Trim());
+        Assert.Contains("Kilogram;" + workout.Notes[1], File.ReadAllText(Directory.GetFiles(Data, "Note*.txt").Single()));
+
+        Preferences.Set("API_TW_ID", trainingId);
+        Assert.False(api.updateForTrainingAvailable(true, out _));
+        string name = Preferences.Get("API_TW_NA", "");
+        Api(HttpMethod.Put, $"trainings?sporter_id={Preferences.Get("API_S_ID", 0)}&training_name={name}&created_by=Coach",
+            "{\"training_content\":\"" + Convert.ToBase64String(Encoding.ASCII.GetBytes(new InExport().SaveXMLFile(workout))) + "\"}");
+        Assert.True(api.updateForTrainingAvailable(true, out _));
+    }
+
+    [Fact]
+    public void PostQrReadsTheCodeInAPhoto()
+    {
+        string photo = Path.Combine(Data, "qr.png"), blank = Path.Combine(Data, "blank.png");
+        Picture(photo, "0612TEST");
+        Picture(blank, null);
+        var api = new Insight_API();
+        Assert.Equal("0612TEST", api.PostQR(photo));
+        Assert.Null(api.PostQR(blank));
+    }
+
+    /// <summary>Draws a PNG holding a QR code of the text, or a blank one.</summary>
+    public static void Picture(string path, string text)
+    {
+        using var bitmap = new SKBitmap(200, 200);
+        bitmap.Erase(SKColors.White);
+        if (text != null)
+        {
+            var pixels = new ZXing.BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 200, Height = 200 } }.Write(text);
+            for (int y = 0; y < 200; y++)
+                for (int x = 0; x < 200; x++)
+                    if (pixels.Pixels[(y * 200 + x) * 4] == 0) bitmap.SetPixel(x, y, SKColors.Black);
+        }
+        using var file = File.Create(path);
+        bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
+    }
+
+    /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
+    public static string TrainingCode(string url)
+    {
+        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
+        return new string(url.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x";
+    }
+
+    [Fact]
+    public void ScannedWeekTrainingReplacesTheCurrentOneIntoHistory()
+    {
+        Write("GYM.txt", "TestGym");
+        Write("Color.txt", "#00133B#13EADE");
+        Write("Workout.txt", "True;1;11;1;OUD;0;0");
+        var scan = new ScanWorkoutQ();
+        object day = null;
+        scan.Scanned += (s, e) => day = s;
+        scan.RunQr(TrainingCode(Server + "TestGym/Week.txt"));
+        Until(() => day != null);
+        Assert.Equal("week", day);
+        Assert.True(scan.license);
+        Assert.StartsWith("True;2;11;1;KRACHTTRAINING", Read("Workout.txt"));
+        Assert.Equal("True;1;11;1;OUD;0;0", File.ReadAllText(Directory.GetFiles(Path.Combine(Data, "History")).Single()).Trim());
+    }
+
+    [Fact]
+    public void TrainingOfAnotherGymIsRefusedAndTheOldOnePutBack()
+    {
+        Write("GYM.txt", "TestGym");
+        Write("Color.txt", "#00133B#13EADE");
+        Write("Workout.txt", "True;1;11;1;OUD;0;0");
+        var scan = new ScanWorkoutQ();
+        object day = null;
+        scan.Scanned += (s, e) => day = s;
+        scan.RunQr(TrainingCode(Server + "AndereGym/Week.txt"));
+        Until(() => day != null);
+        Assert.False(scan.license);
+        scan.NoLic();
+        Assert.Equal("True;1;11;1;OUD;0;0", Read("Workout.txt").Trim());
+        Assert.Empty(Directory.GetFiles(Path.Combine(Data, "History")));
+    }
+
+    [Fact]
+    public void VideoCodeGivesItsLinkOrNothing()
+    {
+        Write("Color.txt", "#00133B#13EADE");
+        var scan = new ScanWorkoutQ();
+        var results = new List<ScanWorkoutQ.VidResult>();
+        scan.ScannedVid += (s, e) => results.Add((ScanWorkoutQ.VidResult)s);
+        scan.GetVidUrl("borstpress");
+        scan.GetVidUrl("onbekend");
+        Assert.True(results[0].Ok);
+        Assert.Contains("https://videos.example/", results[0].url);
+        Assert.False(results[1].Ok);
+    }
+}
