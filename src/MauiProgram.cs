@@ -30,6 +30,9 @@ namespace Jalvino
                 {
                     fonts.AddFont("OpenSans-Regular.ttf", "OpenSansRegular");
                     fonts.AddFont("OpenSans-Semibold.ttf", "OpenSansSemibold");
+                    fonts.AddFont("LiberationSans-Bold.ttf", "ArialB");
+                    fonts.AddFont("LiberationSans-Italic.ttf", "ArialI");
+                    fonts.AddFont("LiberationSans-BoldItalic.ttf", "ArialBI");
                 });
 
 #if DEBUG
