@@ -11,6 +11,11 @@ using CommunityToolkit.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Storage;
+#if ANDROID
+using Microcharts.Maui;
+using RGPopup.Maui.Extensions;
+using ZXing.Net.Maui.Controls;
+#endif
 namespace Jalvino
 {
     public static class MauiProgram
@@ -35,6 +40,9 @@ namespace Jalvino
                     fonts.AddFont("LiberationSans-BoldItalic.ttf", "ArialBI");
                 });
 
+#if ANDROID
+            builder.UseMauiCommunityToolkitMediaElement().UseMauiRGPopup().UseBarcodeReader().UseMicrocharts();
+#endif
 #if DEBUG
     		builder.Logging.AddDebug();
 #endif
