@@ -621,9 +621,7 @@ namespace Jalvino
                 File.WriteAllLines(VidPath, workout.Videos);
 
 
-                int charcount = ToSave.ToArray().Length;
-                string Trainingnumber = charcount.ToString() + string.Join("", ToSave.ToArray().Skip(1).Take(5).Select(s => string.IsNullOrEmpty(s) ? null : s.Substring(0, 1)))
-                    + (workout.Style.name??"aaaa").Substring(0, Math.Min((workout.Style.name ?? "aaaa").Length, 4));
+                string Trainingnumber = Workout.Trainingnumber(ToSave.ToArray(), workout.Style.name);
                 string WorkNotepath = Path.Combine(DataPath, "Note" + Trainingnumber + ".txt");
                 // Notes are written only if every note could be prefixed with its units.
                 if (RestoreNotes(ref workout))
