@@ -24,6 +24,14 @@ public partial class ImagePopUp : PopupPage
         try
         {
             InitializeComponent();
+            Image picture = new Image { Source = image, Aspect = Aspect.AspectFit };
+            var tap = new TapGestureRecognizer();
+            tap.Tapped += (s, e) =>
+            {
+                Exit(s, e);
+            };
+            picture.GestureRecognizers.Add(tap);
+            Frame1.Content = picture;
         }
         catch (Exception)
         {
