@@ -338,7 +338,7 @@ public partial class Informatie : ContentPage
             if (ISbool) {
                 GymTextGrid = GymTextGridBACK;
             }
-            ZoomGrid = new Grid();
+            ZoomGrid.Children.Clear();
             ZoomGrid.Add(new Image { Source = ImageSource.FromResource("Jalvino.Intro.IntroALG.jpg") }, 0, 0);
         }
 
