@@ -18,9 +18,9 @@ class NamedSizes : IFontNamedSizeService
         size switch { NamedSize.Micro => 10, NamedSize.Medium => 17, NamedSize.Large => 22, _ => 14 };
 }
 
-public class WorkoutTests : Fixture
+public abstract class WorkoutFixture : Fixture
 {
-    static readonly HuidigeWorkout.ScreenSize Size = new() { Width = 420, Height = 800 };
+    protected static readonly HuidigeWorkout.ScreenSize Size = new() { Width = 420, Height = 800 };
 
     protected string Fetch(string file, string name)
     {
@@ -31,8 +31,16 @@ public class WorkoutTests : Fixture
     protected static IEnumerable<T> All<T>(IVisualTreeElement element) => element.GetVisualTreeDescendants().OfType<T>();
 
     /// <summary>Pushed onto a shown page, so that its alerts are answered (Host.Show's own page's are not).</summary>
-    protected static void Pushed(Page page) => Host.Show(new ContentPage()).PushAsync(page).Wait();
+    protected static NavigationPage Pushed(Page page)
+    {
+        var navigation = Host.Show(new ContentPage());
+        navigation.PushAsync(page).Wait();
+        return navigation;
+    }
+}
 
+public class WorkoutTests : WorkoutFixture
+{
     HuidigeWorkout Page(string path, int index)
     {
         var workout = new Workout();
