@@ -1,8 +1,9 @@
 // Platform stand-in: plays the Android host for the start example and the tests. MAUI's Essentials
 // throw on plain net10.0, so this installs small implementations through MAUI's own hooks (most are
 // internal, so they are reached by reflection): a dispatcher and main thread that run at once,
-// in-memory Preferences, an Android DeviceInfo, pickers that hand back a file given to them, Share
-// and Vibration that record what they are asked, and alerts and prompts answered from Answers.
+// in-memory Preferences, Android's named font sizes, an Android DeviceInfo, pickers that hand back
+// a file given to them, Share and Vibration that record what they are asked, and alerts and
+// prompts answered from Answers.
 using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
@@ -30,6 +31,7 @@ public static class Host
         if (installed) return;
         installed = true;
         DispatcherProvider.SetCurrent(new Provider());
+        DependencyService.RegisterSingleton<IFontNamedSizeService>(new FontSizes());
         Hook(typeof(Preferences), "SetDefault", new Prefs());
         Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => true), (Action<Action>)(a => a()));
         Hook(typeof(DeviceInfo), "SetCurrent", new Device());
@@ -47,7 +49,6 @@ public static class Host
     {
         var window = (Window)((IApplication)app).CreateWindow(null);
         Attach(window);
-        window.Page?.SendAppearing();
         return window;
     }
 
@@ -75,9 +76,16 @@ public static class Host
         window.DescendantAdded += (s, e) => Enable(e.Element);
     }
 
+    /// <summary>Marks pages as shown and delivers the alerts they asked for before that.</summary>
     static void Enable(Element element)
     {
-        if (element is Page page) page.IsPlatformEnabled = true;
+        if (element is Page page && !page.IsPlatformEnabled)
+        {
+            page.IsPlatformEnabled = true;
+            typeof(Page).GetMethod("FlushPendingActions", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
+        }
+        foreach (var child in ((IElementController)element).LogicalChildren)
+            Enable(child);
     }
 
     static T Answer<T>(string title, string message, bool asks, T none)
@@ -92,6 +100,12 @@ public static class Host
         var send = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic);
         foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
             send.Invoke(tap, new object[] { view, null });
+    }
+
+    class FontSizes : IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) =>
+            size switch { NamedSize.Micro => 10, NamedSize.Small => 14, NamedSize.Medium => 17, NamedSize.Large => 22, _ => 14 };
     }
 
     class Provider : IDispatcherProvider

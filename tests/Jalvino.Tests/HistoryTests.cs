@@ -21,7 +21,7 @@ public class HistoryTests : WorkoutFixture
     public void ArchiveNamesEntriesByStyleAndDeletesAfterJa()
     {
         var archive = Archive();
-        Pushed(archive);
+        Host.Show(archive);
         Assert.Equal(new[] { "KRACHTTRAINING", "DAGTRAINING", "SPIEROPBOUW", "01-12-2026 09:00" }, All<LabelFont>(archive).Select(l => l.Text));
 
         Host.Answers.Enqueue(true);
@@ -34,7 +34,7 @@ public class HistoryTests : WorkoutFixture
     public void ArchiveOpensAWeekAsATabADayAndADayAsItsPage()
     {
         var archive = Archive();
-        var navigation = Pushed(archive);
+        var navigation = Host.Show(archive);
 
         Host.Tap(Icons(archive, "open_training.png").First());
         Until(() => navigation.CurrentPage is TabbedPage);

@@ -5,19 +5,6 @@ using RGPopup.Maui.Services;
 
 namespace Jalvino.Tests;
 
-/// <summary>
-/// Android's named font sizes (SharePopUp.xaml has FontSize="Small"), which the platform stand-in
-/// does not register; it belongs in stubs/AndroidHost.
-/// </summary>
-class NamedSizes : IFontNamedSizeService
-{
-    [System.Runtime.CompilerServices.ModuleInitializer]
-    internal static void Register() => DependencyService.RegisterSingleton<IFontNamedSizeService>(new NamedSizes());
-
-    public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) =>
-        size switch { NamedSize.Micro => 10, NamedSize.Medium => 17, NamedSize.Large => 22, _ => 14 };
-}
-
 public abstract class WorkoutFixture : Fixture
 {
     protected static readonly HuidigeWorkout.ScreenSize Size = new() { Width = 420, Height = 800 };
@@ -29,14 +16,6 @@ public abstract class WorkoutFixture : Fixture
     }
 
     protected static IEnumerable<T> All<T>(IVisualTreeElement element) => element.GetVisualTreeDescendants().OfType<T>();
-
-    /// <summary>Pushed onto a shown page, so that its alerts are answered (Host.Show's own page's are not).</summary>
-    protected static NavigationPage Pushed(Page page)
-    {
-        var navigation = Host.Show(new ContentPage());
-        navigation.PushAsync(page).Wait();
-        return navigation;
-    }
 }
 
 public class WorkoutTests : WorkoutFixture
@@ -101,7 +80,7 @@ public class WorkoutTests : WorkoutFixture
         string path = Fetch("TestGym/Week.txt", "Workout.txt");
         var lines = File.ReadAllLines(path);
         var page = Page(path, 2);
-        Pushed(page);
+        Host.Show(page);
         Assert.Equal(new[] { "Roeien", "Borstpress", "Squat", "Fietsen" }, All<LabelFont>(page).Where(l => l.FontAttributes == FontAttributes.Bold).Select(l => l.Text));
 
         var entry = All<Entry>(page).ElementAt(1);
@@ -151,7 +130,7 @@ public class WorkoutTests : WorkoutFixture
     {
         Fetch("TestGym/Dag.txt", "WorkoutDay.txt");
         Fetch("TestGym/Vid.txt", "VidDay.txt");
-        Pushed(new Video(new Video.ScreenSize { Width = 420, Height = 800 }, "0;0", false, "p"));
+        Host.Show(new Video(new Video.ScreenSize { Width = 420, Height = 800 }, "0;0", false, "p"));
         Until(() => Alerted(Translate.Get("Voor de gekozen oefening is geen video beschikbaar.")));
     }
 
