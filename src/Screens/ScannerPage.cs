@@ -26,6 +26,8 @@ InitializeComponent();
 
 DataPath = Path.Combine(LocalPath, "Data");
 KleurPath = Path.Combine(DataPath, "Color.txt");
+if (!File.Exists(KleurPath))
+File.WriteAllLines(KleurPath, new[] { "#00133B#13EADE" });
 // The first line holds two hex colors back to back, e.g. "#112233#445566" gives "#112233" and
 // "#445566".
 string[] colorLines = File.ReadAllLines(KleurPath);
