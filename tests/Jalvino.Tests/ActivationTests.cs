@@ -1,0 +1,110 @@
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using SkiaSharp;
+using ZXing;
+using ZXing.QrCode;
+
+namespace Jalvino.Tests;
+
+public class ActivationTests : Fixture
+{
+    [Theory]
+    [InlineData(false, "Gescande QR incorrect.")]
+    [InlineData(true, "Geldigheid van licentie is verlopen.")]
+    public void CodesThatCannotActivateGiveTheirMessage(bool expired2D, string message)
+    {
+        string[] msg = null;
+        var handler = new QRLicHandler();
+        handler.QrResultAvailable += (s, e) => msg = (string[])s;
+        handler.Run(expired2D ? new string('a', 205) : "hallo wereld", expired2D ? new[,]
+        {
+            { "primary_color", "#00133B" }, { "secondary_color", "#13EADE" }, { "name", "TestGym" },
+            { "einddatum", "2020-01-01 00" }, { "insights_access", "1" },
+        } : null);
+        Assert.Equal(new[] { "Licentie", message, "Oké" }, msg);
+        Assert.False(File.Exists(Path.Combine(Data, "Lic.txt")));
+    }
+
+    [Theory]
+    [InlineData(true, "Licentie: De gescande QR-code is van een training of programma. Activeer eerst de app om deze te kunnen scannen.")]
+    [InlineData(false, "Kan geen QR-code vinden in de foto.")]
+    public void AnUploadedPhotoGoesThroughTheQrServiceToTheLicenceHandler(bool withCode, string alert)
+    {
+        string training = Server + "TestGym/Week.txt";
+        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
+        Host.PickedFile = Photo(withCode ? new string(training.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x" : null);
+        // ScanLicense's Appearing waits for a layout that never comes here: kept out of xunit's wait.
+        SynchronizationContext.SetSynchronizationContext(null);
+        var page = new ScanLicense();
+        Host.Show(page);
+        var select = new SelectQR();
+        select.QrSelected += Handler(page, "SelectQR_QrSelected");
+        select.QrResultAvailable += Handler(page, "SelectQR_QrResultAvailable");
+        Until(() => Alerted(Translate.Get(alert)));
+    }
+
+    [Fact]
+    public void TheMailPageRefusesABadAddressAndAWrongCode()
+    {
+        var (mail, email, code, send, verify) = Open(new Mail(true, false));
+        email.Text = "geen adres";
+        Host.Tap(send);
+        Until(() => Alerted(Translate.Get("e-mail adres is niet geldig.")));
+        email.Text = "fout@jalvino.example";
+        Host.Tap(send);
+        Until(() => Alerted(Translate.Get("De code is verzonden.")));
+        code.Text = "000000";
+        Host.Tap(verify);
+        Until(() => Alerted(Translate.Get("De code komt niet overeen.")));
+        Assert.False(Preferences.ContainsKey("verified_email"));
+    }
+
+    [Fact]
+    public void TheRightCodeVerifiesTheAddressAndTheActivationServerRefusesIt()
+    {
+        string adres = Guid.NewGuid().ToString("N") + "@jalvino.example", valid = null;
+        var (mail, email, code, send, verify) = Open(new Mail(true, false));
+        mail.NewValidMail += (s, e) => valid = (string)s;
+        mail.AcitvateCodeReady += (s, e) => Assert.Fail("activated");
+        email.Text = adres;
+        Host.Tap(send);
+        using var client = new HttpClient();
+        string body = null;
+        Until(() => (body = System.Text.Json.Nodes.JsonNode.Parse(client.GetStringAsync(Server + "mails").Result).AsArray()
+            .FirstOrDefault(m => (string)m["to"] == adres)?["body"]?.ToString()) != null);
+        code.Text = Regex.Match(body, @"\d{6}").Value;
+        Host.Tap(verify);
+        Until(() => Alerted(Translate.Get("Het e-mail adres kan niet gekoppeld worden.")));
+        Assert.Equal(adres, Preferences.Get("verified_email", ""));
+        Assert.Equal(adres, valid);
+
+        Preferences.Set("LIC_Activatie", "http://127.0.0.1:1/Activatie/");
+        Host.Tap(verify);
+        Until(() => Alerted(Translate.Get("Het e-mail adres kan niet gecontroleerd worden, hiervoor is internet nodig.")));
+    }
+
+    static (Mail, Entry, Entry, View, View) Open(Mail mail)
+    {
+        Host.Show(mail);
+        var entries = mail.GetVisualTreeDescendants().OfType<Entry>().ToList();
+        var frames = mail.GetVisualTreeDescendants().OfType<Frame>().ToList();
+        return (mail, entries[0], entries[1], frames[0], frames[1]);
+    }
+
+    static EventHandler Handler(object page, string name) => (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), page, name);
+
+    /// <summary>A PNG of the QR code of text, or a blank one.</summary>
+    string Photo(string text)
+    {
+        using var bitmap = new SKBitmap(300, 300, SKColorType.Bgra8888, SKAlphaType.Premul);
+        bitmap.Erase(SKColors.White);
+        if (text != null)
+        {
+            var pixels = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 300, Height = 300, CharacterSet = "ISO-8859-1" } }.Write(text);
+            Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
+        }
+        string path = Path.Combine(Data, "qr.png");
+        using (var file = File.Create(path)) bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
+        return path;
+    }
+}
