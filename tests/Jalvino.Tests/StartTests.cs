@@ -1,0 +1,205 @@
+using System.Net.Http.Json;
+using System.Text;
+using Jalvino.Screens;
+
+namespace Jalvino.Tests;
+
+public class StartTests : Fixture
+{
+    /// <summary>Insight_API keeps an earlier test's sporter in static fields: these start without one.</summary>
+    public StartTests()
+    {
+        Write("GYM.txt", "TestGym");
+        new Insight_API(true);
+    }
+
+    static string Lic(DateTime day) => day.Year + ";" + day.Month + ";" + day.Day + ";";
+
+    static Page Shown(Application app) => ((NavigationPage)app.MainPage).CurrentPage;
+
+    static IEnumerable<string> Texts(Page page) => page.GetVisualTreeDescendants().OfType<Label>().Where(l => l.IsVisible).Select(l => l.Text);
+
+    static View Knop(Page page, string text) => page.GetVisualTreeDescendants().OfType<Frame>().First(f => ((Label)f.Content).Text == Translate.Get(text));
+
+    /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
+    static string TrainingCode(string url)
+    {
+        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
+        return new string(url.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x";
+    }
+
+    /// <summary>
+    /// ScanLicense's Appearing waits for a layout that never comes here, so the window is opened
+    /// outside the test's context, which would otherwise wait for it.
+    /// </summary>
+    static Page Start(App app)
+    {
+        var context = SynchronizationContext.Current;
+        SynchronizationContext.SetSynchronizationContext(null);
+        Host.Start(app);
+        SynchronizationContext.SetSynchronizationContext(context);
+        return Shown(app);
+    }
+
+    static NavigationPage ShowMain() => Host.Show(new MainPage("TestGym", false));
+
+    void Scan(NavigationPage nav, string text)
+    {
+        Host.Tap(Knop(nav.CurrentPage, "Scannen"));
+        var scanner = (ScannerPage)nav.CurrentPage;
+        ((ZXing.Net.Maui.Controls.CameraBarcodeReaderView)scanner.FindByName("BarcodeReader")).Scan(text);
+        Until(() => !nav.Navigation.NavigationStack.Contains(scanner));
+    }
+
+    [Fact]
+    public void StartWithoutValidLicenceOpensScanLicense()
+    {
+        Directory.Delete(Data, true);
+        Assert.IsType<ScanLicense>(Shown(new App()));
+        Assert.True(Directory.Exists(Path.Combine(Data, "History")));
+
+        Write("Lic.txt", Lic(DateTime.Today.AddDays(-1)));
+        Assert.IsType<ScanLicense>(Shown(new App()));
+    }
+
+    [Fact]
+    public void StartWithLicenceValidTodayOpensMainPageWithTheGymName()
+    {
+        Write("Lic.txt", Lic(DateTime.Today));
+        Assert.Contains("TestGym", Texts(Assert.IsType<MainPage>(Start(new App()))));
+    }
+
+    [Fact]
+    public void GoToMainOpensMainPageForTheGymHandedOn()
+    {
+        var app = new App();
+        var scan = (ScanLicense)Start(app);
+        scan.QRHandler_QrResultAvailable(new[] { "9 March 2031", "TestGym" }, EventArgs.Empty);
+        Assert.Contains("TestGym", Texts(Assert.IsType<MainPage>(Shown(app))));
+    }
+
+    [Fact]
+    public void JustActivatedMainPageTellsTheGymAndTheLicenceEnd()
+    {
+        Write("Lic.txt", "2031;3;9;");
+        Host.Show(new ContentPage()).PushAsync(new MainPage("TestGym", true));
+        Until(() => Alerted(Translate.Get("Jouw JalviNo Sport app is geactiveerd door:") + " TestGym"));
+        Assert.Contains("2031", Host.Alerts.Last());
+    }
+
+    [Fact]
+    public void ManualCodeIsAskedAndAWrongOneDoesNotPass()
+    {
+        var app = new App();
+        var scan = (ScanLicense)Start(app);
+        Host.Answers.Enqueue(true);
+        Host.Answers.Enqueue("ABC123");
+        scan.QRHandler_QrResultAvailable(new[] { "Licentie", "Fout", "Ja", "Nee" }, EventArgs.Empty);
+        Until(() => Alerted("Gescande QR incorrect."));
+        Assert.True(Alerted(Translate.Get("Voer de activatiecode handmatig in.")));
+        Assert.IsType<ScanLicense>(Shown(app));
+        Assert.False(File.Exists(Path.Combine(Data, "Lic.txt")));
+    }
+
+    [Fact]
+    public void MainPageWithoutTrainingShowsTheScanHint()
+    {
+        var nav = ShowMain();
+        string hint = Translate.Get("Nog geen huidige training aanwezig, scan een training om te starten.");
+        Assert.Contains(hint, Texts(nav.CurrentPage));
+        Host.Tap(Knop(nav.CurrentPage, "Programma"));
+        Until(() => Alerted(hint));
+    }
+
+    [Fact]
+    public void ScannedTrainingCodeOpensItsWeekTabs()
+    {
+        var nav = ShowMain();
+        Scan(nav, TrainingCode(Server + "TestGym/Week.txt"));
+        Until(() => nav.CurrentPage is TabbedPage);
+        Assert.Equal(new[] { "1.1", "1.2", "2.1", "2.2" }, ((TabbedPage)nav.CurrentPage).Children.Select(p => p.Title));
+    }
+
+    [Fact]
+    public void ScannedTrainingOfAnotherGymIsRefusedAndTheOldOnePutBack()
+    {
+        var nav = ShowMain();
+        Write("Workout.txt", "True;1;11;1;OUD;0;0");
+        Scan(nav, TrainingCode(Server + "AndereGym/Week.txt"));
+        Until(() => Alerted(Translate.Get("Licentie alleen geldig in eigen sportschool.")));
+        Assert.Equal("True;1;11;1;OUD;0;0", Read("Workout.txt").Trim());
+
+        Scan(nav, TrainingCode(Server + "TestGym/Geen.txt"));
+        Until(() => Alerted(Translate.Get("Voor het downloaden van een workout is internet nodig.")));
+    }
+
+    [Fact]
+    public void ScannedVideoCodeOpensTheVideoOrSaysThereIsNone()
+    {
+        var nav = ShowMain();
+        Scan(nav, "onbekend");
+        Until(() => Alerted(Translate.Get("Voor de gekozen oefening is geen video beschikbaar.")));
+        Scan(nav, "borstpress");
+        Until(() => nav.CurrentPage is Video);
+    }
+
+    [Fact]
+    public void CoachSyncSavesTheSportersTrainingAndItsUpdateAndAScannedTrainingIsPut()
+    {
+        var api = new Insight_API(true);
+        Assert.True(api.putSporter("Sporter", new BioProfile { Email = "coach-sync@example.com" }));
+        using var http = new HttpClient();
+        http.DefaultRequestHeaders.Authorization = new("Bearer", "YOUR_API_TOKEN");
+        void Coach(string name) => http.PutAsync(Server + "api/trainings", JsonContent.Create(new
+        {
+            sporter_id = Preferences.Get("API_S_ID", 0),
+            training_name = "COACH",
+            training_content = Convert.ToBase64String(Encoding.ASCII.GetBytes(new InExport().SaveXMLFile(new SWorkout
+            {
+                Style = new Style { Week = true, Days = 1, StyleNR = 11, Version = 1, name = name, Progression = "2.5" },
+                Days = new[] { new Day { Exercises = new[] { new Exercise { Name = "Squat", Repetitions = "10", Sets = 3 } } } },
+                Videos = new string[0],
+            }))),
+        })).Result.EnsureSuccessStatusCode();
+        try
+        {
+            Coach("EERSTE");
+            ShowMain();
+            Until(() => Preferences.ContainsKey("API_TW_UT"));
+            Assert.StartsWith("True;1;11;1;EERSTE;0;0", Read("Workout.txt"));
+
+            Coach("TWEEDE");
+            Host.Answers.Enqueue(true);
+            var nav = ShowMain();
+            Until(() => Read("Workout.txt").Contains("TWEEDE"));
+            Assert.True(Alerted(Translate.Get("Er is een update voor uw huidige training beschikbaar, wilt u de training updaten?")));
+
+            Scan(nav, TrainingCode(Server + "TestGym/Week.txt"));
+            SWorkout put = default;
+            Until(() => (put = api.GetTraining(Convert.ToInt32(Preferences.Get("API_TW_ID", "0")))).Style.name == "KRACHTTRAINING");
+            Assert.Equal(4, put.Days.Length);
+        }
+        finally
+        {
+            api.deleteSporter();
+        }
+    }
+
+    [Fact]
+    public void LanguageChangeConfirmedOpensMainPageAndCancelledRestoresTheLanguage()
+    {
+        var settings = new Settings();
+        Host.Show(settings);
+        var picker = (Picker)settings.FindByName("language");
+
+        Host.Answers.Enqueue(false);
+        picker.SelectedItem = "Deutsch";
+        Until(() => Host.Alerts.Count > 0 && (string)picker.SelectedItem == "English");
+        Assert.Equal("English", Preferences.Get("Language", ""));
+
+        Host.Answers.Enqueue(true);
+        picker.SelectedItem = "Deutsch";
+        Until(() => Application.Current.MainPage is NavigationPage { CurrentPage: MainPage });
+        Assert.Equal("Deutsch", Preferences.Get("Language", ""));
+    }
+}
