@@ -62,18 +62,28 @@ public static class Host
 
     static void Attach(Window window)
     {
+        Subscribe(window);
+        Enable(window.Page);
+        window.DescendantAdded += (s, e) =>
+        {
+            Subscribe(window);
+            Enable(e.Element);
+        };
+    }
+
+    /// <summary>Answers the window's alerts; MAUI drops this subscription when the window's page changes.</summary>
+    static void Subscribe(Window window)
+    {
         var manager = typeof(Window).GetProperty("AlertManager", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
         var type = typeof(Window).Assembly.GetType("Microsoft.Maui.Controls.Platform.DelegateAlertSubscription");
         var none = System.Linq.Expressions.Expression.Lambda(type.GetConstructors()[0].GetParameters()[3].ParameterType,
             System.Linq.Expressions.Expression.Constant(null, type.GetInterfaces()[0])).Compile();
         var subscription = type.GetConstructors()[0].Invoke(new object[] {
-                (Func<Page, AlertArguments, Task<bool>>)((p, a) => Task.FromResult(Answer(a.Title, a.Message, a.Accept != null, false))),
-                (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Task.FromResult(Answer(a.Title, "", true, a.Cancel))),
-                (Func<Page, PromptArguments, Task<string>>)((p, a) => Task.FromResult(Answer<string>(a.Title, a.Message, true, null))),
-                none });
+            (Func<Page, AlertArguments, Task<bool>>)((p, a) => Task.FromResult(Answer(a.Title, a.Message, a.Accept != null, false))),
+            (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Task.FromResult(Answer(a.Title, "", true, a.Cancel))),
+            (Func<Page, PromptArguments, Task<string>>)((p, a) => Task.FromResult(Answer<string>(a.Title, a.Message, true, null))),
+            none });
         manager.GetType().GetField("_subscription", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, subscription);
-        Enable(window.Page);
-        window.DescendantAdded += (s, e) => Enable(e.Element);
     }
 
     /// <summary>Marks pages as shown and delivers the alerts they asked for before that.</summary>
@@ -82,10 +92,23 @@ public static class Host
         if (element is Page page && !page.IsPlatformEnabled)
         {
             page.IsPlatformEnabled = true;
+            Layout(page);
             typeof(Page).GetMethod("FlushPendingActions", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { page, EventArgs.Empty });
         }
         foreach (var child in ((IElementController)element).LogicalChildren)
             Enable(child);
+    }
+
+    /// <summary>Lays a page and its layouts out on a 420 x 800 screen, as a platform's handlers would.</summary>
+    static void Layout(Page page)
+    {
+        ((IView)page).Measure(420, 800);
+        ((IView)page).Arrange(new Rect(0, 0, 420, 800));
+        foreach (var layout in new[] { page }.Concat(page.GetVisualTreeDescendants()).OfType<ICrossPlatformLayout>().OfType<IView>())
+        {
+            ((ICrossPlatformLayout)layout).CrossPlatformMeasure(layout.Frame.Width, layout.Frame.Height);
+            ((ICrossPlatformLayout)layout).CrossPlatformArrange(new Rect(0, 0, layout.Frame.Width, layout.Frame.Height));
+        }
     }
 
     static T Answer<T>(string title, string message, bool asks, T none)

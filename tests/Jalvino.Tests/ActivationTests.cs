@@ -1,8 +1,4 @@
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
-using SkiaSharp;
-using ZXing;
-using ZXing.QrCode;
 
 namespace Jalvino.Tests;
 
@@ -30,11 +26,7 @@ public class ActivationTests : Fixture
     [InlineData(false, "Kan geen QR-code vinden in de foto.")]
     public void AnUploadedPhotoGoesThroughTheQrServiceToTheLicenceHandler(bool withCode, string alert)
     {
-        string training = Server + "TestGym/Week.txt";
-        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
-        Host.PickedFile = Photo(withCode ? new string(training.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x" : null);
-        // ScanLicense's Appearing waits for a layout that never comes here: kept out of xunit's wait.
-        SynchronizationContext.SetSynchronizationContext(null);
+        Host.PickedFile = Photo(withCode ? TrainingCode(Server + "TestGym/Week.txt") : null);
         var page = new ScanLicense();
         Host.Show(page);
         var select = new SelectQR();
@@ -93,18 +85,4 @@ public class ActivationTests : Fixture
 
     static EventHandler Handler(object page, string name) => (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), page, name);
 
-    /// <summary>A PNG of the QR code of text, or a blank one.</summary>
-    string Photo(string text)
-    {
-        using var bitmap = new SKBitmap(300, 300, SKColorType.Bgra8888, SKAlphaType.Premul);
-        bitmap.Erase(SKColors.White);
-        if (text != null)
-        {
-            var pixels = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 300, Height = 300, CharacterSet = "ISO-8859-1" } }.Write(text);
-            Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
-        }
-        string path = Path.Combine(Data, "qr.png");
-        using (var file = File.Create(path)) bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
-        return path;
-    }
 }

@@ -1,4 +1,8 @@
 using System.Diagnostics;
+using System.Runtime.InteropServices;
+using SkiaSharp;
+using ZXing;
+using ZXing.QrCode;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -79,4 +83,26 @@ public abstract class Fixture
     }
 
     protected static bool Alerted(string text) => Host.Alerts.Any(a => a.Contains(text));
+
+    /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
+    protected static string TrainingCode(string url)
+    {
+        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
+        return new string(url.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x";
+    }
+
+    /// <summary>A PNG of the QR code of text, or a blank one.</summary>
+    protected string Photo(string text)
+    {
+        using var bitmap = new SKBitmap(300, 300, SKColorType.Bgra8888, SKAlphaType.Premul);
+        bitmap.Erase(SKColors.White);
+        if (text != null)
+        {
+            var pixels = new BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 300, Height = 300, CharacterSet = "ISO-8859-1" } }.Write(text);
+            Marshal.Copy(pixels.Pixels, 0, bitmap.GetPixels(), pixels.Pixels.Length);
+        }
+        string path = Path.Combine(Data, Guid.NewGuid().ToString("N") + ".png");
+        using (var file = File.Create(path)) bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
+        return path;
+    }
 }

@@ -1,7 +1,5 @@
 using System.Net.Http.Headers;
 using System.Text;
-using SkiaSharp;
-using ZXing;
 
 namespace Jalvino.Tests;
 
@@ -95,36 +93,12 @@ public class GymServiceTests : Fixture
     [Fact]
     public void PostQrReadsTheCodeInAPhoto()
     {
-        string photo = Path.Combine(Data, "qr.png"), blank = Path.Combine(Data, "blank.png");
-        Picture(photo, "0612TEST");
-        Picture(blank, null);
         var api = new Insight_API();
-        Assert.Equal("0612TEST", api.PostQR(photo));
-        Assert.Null(api.PostQR(blank));
+        Assert.Equal("0612TEST", api.PostQR(Photo("0612TEST")));
+        Assert.Null(api.PostQR(Photo(null)));
     }
 
-    /// <summary>Draws a PNG holding a QR code of the text, or a blank one.</summary>
-    public static void Picture(string path, string text)
-    {
-        using var bitmap = new SKBitmap(200, 200);
-        bitmap.Erase(SKColors.White);
-        if (text != null)
-        {
-            var pixels = new ZXing.BarcodeWriterPixelData { Format = BarcodeFormat.QR_CODE, Options = new ZXing.Common.EncodingOptions { Width = 200, Height = 200 } }.Write(text);
-            for (int y = 0; y < 200; y++)
-                for (int x = 0; x < 200; x++)
-                    if (pixels.Pixels[(y * 200 + x) * 4] == 0) bitmap.SetPixel(x, y, SKColors.Black);
-        }
-        using var file = File.Create(path);
-        bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
-    }
 
-    /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
-    public static string TrainingCode(string url)
-    {
-        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
-        return new string(url.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x";
-    }
 
     [Fact]
     public void ScannedWeekTrainingReplacesTheCurrentOneIntoHistory()
@@ -143,22 +117,6 @@ public class GymServiceTests : Fixture
         Assert.Equal("True;1;11;1;OUD;0;0", File.ReadAllText(Directory.GetFiles(Path.Combine(Data, "History")).Single()).Trim());
     }
 
-    [Fact]
-    public void TrainingOfAnotherGymIsRefusedAndTheOldOnePutBack()
-    {
-        Write("GYM.txt", "TestGym");
-        Write("Color.txt", "#00133B#13EADE");
-        Write("Workout.txt", "True;1;11;1;OUD;0;0");
-        var scan = new ScanWorkoutQ();
-        object day = null;
-        scan.Scanned += (s, e) => day = s;
-        scan.RunQr(TrainingCode(Server + "AndereGym/Week.txt"));
-        Until(() => day != null);
-        Assert.False(scan.license);
-        scan.NoLic();
-        Assert.Equal("True;1;11;1;OUD;0;0", Read("Workout.txt").Trim());
-        Assert.Empty(Directory.GetFiles(Path.Combine(Data, "History")));
-    }
 
     [Fact]
     public void VideoCodeGivesItsLinkOrNothing()

@@ -21,23 +21,10 @@ public class StartTests : Fixture
 
     static View Knop(Page page, string text) => page.GetVisualTreeDescendants().OfType<Frame>().First(f => ((Label)f.Content).Text == Translate.Get(text));
 
-    /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
-    static string TrainingCode(string url)
-    {
-        string key = string.Concat(Enumerable.Repeat("XOR_KEY_PLACEHOLDER_0123456789ABC", 3));
-        return new string(url.Select((c, i) => (char)(c ^ key[i])).ToArray()) + "x";
-    }
 
-    /// <summary>
-    /// ScanLicense's Appearing waits for a layout that never comes here, so the window is opened
-    /// outside the test's context, which would otherwise wait for it.
-    /// </summary>
     static Page Start(App app)
     {
-        var context = SynchronizationContext.Current;
-        SynchronizationContext.SetSynchronizationContext(null);
         Host.Start(app);
-        SynchronizationContext.SetSynchronizationContext(context);
         return Shown(app);
     }
 
@@ -70,19 +57,13 @@ public class StartTests : Fixture
     }
 
     [Fact]
-    public void GoToMainOpensMainPageForTheGymHandedOn()
+    public void GoToMainOpensMainPageThatTellsTheGymAndTheLicenceEnd()
     {
         var app = new App();
         var scan = (ScanLicense)Start(app);
+        Write("Lic.txt", "2031;3;9;");
         scan.QRHandler_QrResultAvailable(new[] { "9 March 2031", "TestGym" }, EventArgs.Empty);
         Assert.Contains("TestGym", Texts(Assert.IsType<MainPage>(Shown(app))));
-    }
-
-    [Fact]
-    public void JustActivatedMainPageTellsTheGymAndTheLicenceEnd()
-    {
-        Write("Lic.txt", "2031;3;9;");
-        Host.Show(new ContentPage()).PushAsync(new MainPage("TestGym", true));
         Until(() => Alerted(Translate.Get("Jouw JalviNo Sport app is geactiveerd door:") + " TestGym"));
         Assert.Contains("2031", Host.Alerts.Last());
     }
