@@ -44,9 +44,11 @@ namespace RGPopup.Maui.Services
             get { lock (stack) return stack.ToList(); }
         }
 
+        /// <summary>A popup is shown over the application's page, whose navigation it uses.</summary>
         public static Task PushAsync(PopupPage page, bool animate = true)
         {
             lock (stack) stack.Add(page);
+            page.Parent = Application.Current?.MainPage;
             page.SendAppearing();
             return Task.CompletedTask;
         }
@@ -57,6 +59,7 @@ namespace RGPopup.Maui.Services
                 if (!stack.Remove(page))
                     throw new InvalidOperationException("The page has not been pushed yet or has been removed already");
             page.SendDisappearing();
+            page.Parent = null;
             return Task.CompletedTask;
         }
     }

@@ -93,6 +93,21 @@ public class StartTests : Fixture
     }
 
     [Fact]
+    public void MenuOpensProfileAndSettings()
+    {
+        var nav = ShowMain();
+        foreach (var (item, page) in new[] { (0, typeof(Profile)), (1, typeof(Settings)) })
+        {
+            Host.Tap(nav.CurrentPage.GetVisualTreeDescendants().OfType<Image>().First(i => i.GestureRecognizers.Count > 0));
+            var menu = (ImagePopUp)RGPopup.Maui.Services.PopupNavigation.PopupStack.Last();
+            Host.Tap((View)((Grid)((Frame)menu.FindByName("Frame1")).Content).Children[item]);
+            Assert.IsType(page, nav.CurrentPage);
+            Assert.DoesNotContain(menu, RGPopup.Maui.Services.PopupNavigation.PopupStack);
+            nav.PopAsync().Wait();
+        }
+    }
+
+    [Fact]
     public void ScannedTrainingCodeOpensItsWeekTabs()
     {
         var nav = ShowMain();
