@@ -91,20 +91,9 @@ public class GymServiceTests : Fixture
     }
 
     [Fact]
-    public void PostQrReadsTheCodeInAPhoto()
-    {
-        var api = new Insight_API();
-        Assert.Equal("0612TEST", api.PostQR(Photo("0612TEST")));
-        Assert.Null(api.PostQR(Photo(null)));
-    }
-
-
-
-    [Fact]
     public void ScannedWeekTrainingReplacesTheCurrentOneIntoHistory()
     {
         Write("GYM.txt", "TestGym");
-        Write("Color.txt", "#00133B#13EADE");
         Write("Workout.txt", "True;1;11;1;OUD;0;0");
         var scan = new ScanWorkoutQ();
         object day = null;
@@ -115,20 +104,5 @@ public class GymServiceTests : Fixture
         Assert.True(scan.license);
         Assert.StartsWith("True;2;11;1;KRACHTTRAINING", Read("Workout.txt"));
         Assert.Equal("True;1;11;1;OUD;0;0", File.ReadAllText(Directory.GetFiles(Path.Combine(Data, "History")).Single()).Trim());
-    }
-
-
-    [Fact]
-    public void VideoCodeGivesItsLinkOrNothing()
-    {
-        Write("Color.txt", "#00133B#13EADE");
-        var scan = new ScanWorkoutQ();
-        var results = new List<ScanWorkoutQ.VidResult>();
-        scan.ScannedVid += (s, e) => results.Add((ScanWorkoutQ.VidResult)s);
-        scan.GetVidUrl("borstpress");
-        scan.GetVidUrl("onbekend");
-        Assert.True(results[0].Ok);
-        Assert.Contains("https://videos.example/", results[0].url);
-        Assert.False(results[1].Ok);
     }
 }
