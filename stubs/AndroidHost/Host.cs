@@ -44,6 +44,19 @@ public static class Host
     static void Hook(Type type, string method, params object[] args) =>
         type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
 
+    /// <summary>Points the app's server address settings at the gym server stand-in.</summary>
+    public static void UseServer(string server, int smtpPort)
+    {
+        string host = new Uri(server).Host;
+        Preferences.Set("API_Adres", server + "api/");
+        Preferences.Set("LIC_Web", server);
+        Preferences.Set("LIC_Activatie", server + "Activatie/");
+        Preferences.Set("LIC_SFTP", host);
+        Preferences.Set("VID_Link", server + "VideoLink/");
+        Preferences.Set("MAIL_SMTP", host);
+        Preferences.Set("MAIL_Port", smtpPort);
+    }
+
     /// <summary>Opens the application's window as Android does, and answers its alerts.</summary>
     public static Window Start(Application app)
     {

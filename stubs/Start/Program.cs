@@ -4,20 +4,10 @@
 using AndroidHost;
 using Jalvino;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Maui.Storage;
 
 Host.Install();
 if (args.Length > 0)
-{
-    string server = args[0].TrimEnd('/') + "/";
-    Preferences.Set("API_Adres", server + "api/");
-    Preferences.Set("LIC_Web", server);
-    Preferences.Set("LIC_Activatie", server + "Activatie/");
-    Preferences.Set("LIC_SFTP", new Uri(server).Host);
-    Preferences.Set("VID_Link", server + "VideoLink/");
-    Preferences.Set("MAIL_SMTP", new Uri(server).Host);
-    Preferences.Set("MAIL_Port", 2525);
-}
+    Host.UseServer(args[0].TrimEnd('/') + "/", 2525);
 
 var app = MauiProgram.CreateMauiApp();
 var window = Host.Start((Application)app.Services.GetRequiredService<IApplication>());

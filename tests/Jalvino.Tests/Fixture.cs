@@ -30,13 +30,7 @@ public abstract class Fixture
         Data = Path.Combine(home, "Data");
         Directory.CreateDirectory(Path.Combine(Data, "History"));
         new Translate();
-        Preferences.Set("API_Adres", Server + "api/");
-        Preferences.Set("LIC_Web", Server);
-        Preferences.Set("LIC_Activatie", Server + "Activatie/");
-        Preferences.Set("LIC_SFTP", "127.0.0.1");
-        Preferences.Set("VID_Link", Server + "VideoLink/");
-        Preferences.Set("MAIL_SMTP", "127.0.0.1");
-        Preferences.Set("MAIL_Port", SmtpPort);
+        Host.UseServer(Server, SmtpPort);
     }
 
     static readonly Lazy<(string, int)> server = new(StartServer);
