@@ -1,9 +1,10 @@
 // Platform stand-in: plays the Android host for the start example and the tests. MAUI's Essentials
 // throw on plain net10.0, so this installs small implementations through MAUI's own hooks (most are
 // internal, so they are reached by reflection): a dispatcher and main thread that run at once,
-// in-memory Preferences, Android's named font sizes, an Android DeviceInfo, pickers that hand back
-// a file given to them, Share and Vibration that record what they are asked, and alerts and
-// prompts answered from Answers.
+// in-memory Preferences, Android's named font sizes, an Android DeviceInfo, a photo picker that
+// hands back a file given to it, Share and Vibration that record what they are asked, and alerts and
+// prompts answered from Answers after the asking handler has returned. MAUI's Permissions has no
+// hook, so its checks throw here.
 using System.Collections.Concurrent;
 using System.Reflection;
 using Microsoft.Maui.ApplicationModel;
@@ -35,7 +36,6 @@ public static class Host
         Hook(typeof(Preferences), "SetDefault", new Prefs());
         Hook(typeof(MainThread), "SetCustomImplementation", (Func<bool>)(() => true), (Action<Action>)(a => a()));
         Hook(typeof(DeviceInfo), "SetCurrent", new Device());
-        Hook(typeof(FilePicker), "SetDefault", new Picker());
         Hook(typeof(MediaPicker), "SetDefault", new Picker());
         Hook(typeof(Share), "SetDefault", new Sharer());
         Hook(typeof(Vibration), "SetDefault", new Vibrator());
@@ -92,9 +92,9 @@ public static class Host
         var none = System.Linq.Expressions.Expression.Lambda(type.GetConstructors()[0].GetParameters()[3].ParameterType,
             System.Linq.Expressions.Expression.Constant(null, type.GetInterfaces()[0])).Compile();
         var subscription = type.GetConstructors()[0].Invoke(new object[] {
-            (Func<Page, AlertArguments, Task<bool>>)((p, a) => Task.FromResult(Answer(a.Title, a.Message, a.Accept != null, false))),
-            (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Task.FromResult(Answer(a.Title, "", true, a.Cancel))),
-            (Func<Page, PromptArguments, Task<string>>)((p, a) => Task.FromResult(Answer<string>(a.Title, a.Message, true, null))),
+            (Func<Page, AlertArguments, Task<bool>>)((p, a) => Answer(a.Title, a.Message, a.Accept != null, false)),
+            (Func<Page, ActionSheetArguments, Task<string>>)((p, a) => Answer(a.Title, "", true, a.Cancel)),
+            (Func<Page, PromptArguments, Task<string>>)((p, a) => Answer<string>(a.Title, a.Message, true, null)),
             none });
         manager.GetType().GetField("_subscription", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, subscription);
     }
@@ -124,10 +124,12 @@ public static class Host
         }
     }
 
-    static T Answer<T>(string title, string message, bool asks, T none)
+    /// <summary>Takes the next answer now and gives it later, after the asking handler has returned, as a user does.</summary>
+    static Task<T> Answer<T>(string title, string message, bool asks, T none)
     {
         Alerts.Enqueue(title + ": " + message);
-        return asks && Answers.TryDequeue(out var answer) ? (T)answer : none;
+        T answer = asks && Answers.TryDequeue(out var given) ? (T)given : none;
+        return Task.Delay(20).ContinueWith(_ => answer, TaskScheduler.Default);
     }
 
     /// <summary>Delivers a tap to each tap gesture of the view.</summary>
@@ -231,15 +233,11 @@ public static class Host
         public DeviceType DeviceType => DeviceType.Virtual;
     }
 
-    class Picker : IFilePicker, IMediaPicker
+    class Picker : IMediaPicker
     {
         static FileResult Picked() => PickedFile == null ? null : new FileResult(PickedFile);
 
         public bool IsCaptureSupported => false;
-
-        public Task<FileResult> PickAsync(PickOptions options = null) => Task.FromResult(Picked());
-
-        public Task<IEnumerable<FileResult>> PickMultipleAsync(PickOptions options = null) => Task.FromResult<IEnumerable<FileResult>>(new[] { Picked() });
 
         public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => Task.FromResult(Picked());
 

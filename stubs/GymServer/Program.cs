@@ -156,8 +156,6 @@ app.MapGet("api/trainings/{id}", (string id, HttpRequest r) =>
             ["training_id"] = t.Id, ["training_name"] = t.Name, ["sporter_id"] = t.SporterId,
             ["created_by"] = t.CreatedBy, ["training_content"] = t.Content, ["updated_at"] = t.UpdatedAt,
         };
-        if (Req.Q(r, "show_sporter") == "true" && db.Sporters.TryGetValue(t.SporterId, out var s))
-            o["sporter"] = new { sporter_id = s.Id, sporter_name = s.Name };
         return Results.Json(o);
     }
 });

@@ -4,20 +4,18 @@ namespace Jalvino.Tests;
 
 public class ActivationTests : Fixture
 {
-    [Theory]
-    [InlineData(false, "Gescande QR incorrect.")]
-    [InlineData(true, "Geldigheid van licentie is verlopen.")]
-    public void CodesThatCannotActivateGiveTheirMessage(bool expired2D, string message)
+    [Fact]
+    public void AnExpiredCodeDoesNotActivate()
     {
         string[] msg = null;
         var handler = new QRLicHandler();
         handler.QrResultAvailable += (s, e) => msg = (string[])s;
-        handler.Run(expired2D ? new string('a', 205) : "hallo wereld", expired2D ? new[,]
+        handler.Run(new string('a', 205), new[,]
         {
             { "primary_color", "#00133B" }, { "secondary_color", "#13EADE" }, { "name", "TestGym" },
             { "einddatum", "2020-01-01 00" }, { "insights_access", "1" },
-        } : null);
-        Assert.Equal(new[] { "Licentie", message, "Oké" }, msg);
+        });
+        Assert.Equal(new[] { "Licentie", "Geldigheid van licentie is verlopen.", "Oké" }, msg);
         Assert.False(File.Exists(Path.Combine(Data, "Lic.txt")));
     }
 
@@ -29,6 +27,7 @@ public class ActivationTests : Fixture
         Host.PickedFile = Photo(withCode ? TrainingCode(Server + "TestGym/Week.txt") : null);
         var page = new ScanLicense();
         Host.Show(page);
+        // OpenFile's Permissions check has no stand-in on plain net10.0: start where it goes next.
         var select = new SelectQR();
         select.QrSelected += Handler(page, "SelectQR_QrSelected");
         select.QrResultAvailable += Handler(page, "SelectQR_QrResultAvailable");

@@ -94,7 +94,6 @@ public class ProfileTests : Fixture
         Host.Answers.Enqueue(true);
         if (delete) Host.Tap(page.FindByName<Frame>("FRMS2"));
         else page.FindByName<Switch>("SAnon").IsToggled = true;
-        Until(() => Sporter() == null);
-        Assert.True(Preferences.Get("Annon_Actif", false));
+        Until(() => Sporter() == null && Preferences.Get("Annon_Actif", false));
     }
 }
