@@ -31,7 +31,7 @@ namespace Jalvino
             {
                 ScanLicense = new ScanLicense();
                 ScanLicense.GoToMain += (s, e) => MainThread.BeginInvokeOnMainThread(() => { MainPage = Open(new MainPage((string)s, true)); });
-                ScanLicense.GoToManual += ScanLicense_GoToManual;
+                ScanLicense.GoToManual += (s, e) => GoToManual(ScanLicense, ScanLicense.QRHandler_QrResultAvailable);
                 MainPage = Open(ScanLicense);
             }
         }
@@ -46,13 +46,16 @@ namespace Jalvino
             };
         }
 
-        private async void ScanLicense_GoToManual(object sender, EventArgs e)
+        /// <summary>
+        /// Asks for the activation code by hand on page; QRLicHandler's result goes to result.
+        /// </summary>
+        internal static async void GoToManual(Page page, EventHandler result)
         {
-            string Code = await ScanLicense.DisplayPromptAsync(Translate.Get("Licentie"), Translate.Get("Voer de activatiecode handmatig in."), Translate.Get("Oké"), Translate.Get("Annuleren"));
+            string Code = await page.DisplayPromptAsync(Translate.Get("Licentie"), Translate.Get("Voer de activatiecode handmatig in."), Translate.Get("Oké"), Translate.Get("Annuleren"));
             if (!string.IsNullOrEmpty(Code))
             {
                 var QRHandler = new QRLicHandler();
-                QRHandler.QrResultAvailable += ScanLicense.QRHandler_QrResultAvailable;
+                QRHandler.QrResultAvailable += result;
                 QRHandler.Run(Code, null);
             }
         }

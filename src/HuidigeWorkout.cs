@@ -65,7 +65,9 @@ namespace Jalvino
                 PopupNavigation.PushAsync(new SharePopUp());
             };
             share.GestureRecognizers.Add(tapShare);
-            stack.Children.Add(share);
+            // The share card tells the current programme's stored day, the open tab of its pages.
+            if (WorkoutPath == System.IO.Path.Combine(DataPath, "Workout.txt"))
+                stack.Children.Add(share);
 
             Content = new ScrollView { Content = stack };
         }

@@ -99,6 +99,7 @@ namespace Jalvino
         {
             LBLHint.IsVisible = !File.Exists(WorkoutPath) && !File.Exists(WorkoutDayPath);
 
+            bool activated = Activated;
             if (Activated)
             {
                 Activated = false;
@@ -110,6 +111,23 @@ namespace Jalvino
                 }
                 catch (Exception) { }
             }
+
+            // Mail.txt tells whether the gym requires (req) or asks (pos) an e-mail address for coach sync.
+            try
+            {
+                string mail = File.ReadAllLines(Path.Combine(DataPath, "Mail.txt"))[0];
+                if (Preferences.Get("verified_email", "").Length == 0)
+                {
+                    if (mail == "req")
+                    {
+                        await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool heeft aangegeven dat het verplicht is een e-mail adres in te geven om de app te kunnen gebruiken."), Translate.Get("Aanmelden"));
+                        await Navigation.PushAsync(new Mail(true, true));
+                    }
+                    else if (mail == "pos" && activated && await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool vraagt een e-mail adres in te geven. Het e-mail adres wordt enkel gebruik om u te koppelen met de trainers."), Translate.Get("Aanmelden"), Translate.Get("Annuleren")))
+                        await Navigation.PushAsync(new Mail(true, true));
+                }
+            }
+            catch (Exception) { }
         }
 
         public HuidigeWorkout.ScreenSize GetScreenSize()

@@ -20,7 +20,8 @@ namespace Jalvino
                     Week = Convert.ToBoolean(header[0]),
                     Days = Convert.ToInt32(header[1]),
                     StyleNR = Convert.ToInt32(header[2]),
-                    Version = Convert.ToInt32(header[3]),
+                    // A training of the user's own gym holds the gym's name here instead of a version.
+                    Version = int.TryParse(header[3], out int version) ? version : 0,
                     Ename = header[4],
                     CurrentDay = Convert.ToInt32(header[header.Length - 1]),
                     DaysLenght = new List<int>()

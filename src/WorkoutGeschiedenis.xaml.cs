@@ -401,15 +401,14 @@ namespace Jalvino
             // caller's catch.
             WorkoutPage.CurrentPage = WorkoutPage.Children[Workout.IndexOfDay];
             // The handler is attached only after CurrentPage is set, so the initial tab selection
-            // does not write to Workout.txt. Only later tab changes are stored.
-            WorkoutPage.CurrentPageChanged += WorkoutPage_CurrentPageChanged;
+            // does not write to the file. Only later tab changes are stored, in the file read.
+            WorkoutPage.CurrentPageChanged += (sender, e) => WorkoutPage_CurrentPageChanged(sender, e, path);
             return WorkoutPage;
         }
 
-        private static void WorkoutPage_CurrentPageChanged(object sender, EventArgs e)
+        private static void WorkoutPage_CurrentPageChanged(object sender, EventArgs e, string WorkoutPath)
         {
             TabbedPage WorkoutPage = (TabbedPage)sender;
-            string WorkoutPath = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Data", "Workout.txt");
             try
             {
                 if (typeof(HuidigeWorkout).Equals(WorkoutPage.CurrentPage.GetType()))
@@ -418,7 +417,7 @@ namespace Jalvino
                     string[] lines = File.ReadAllLines(WorkoutPath);
                     string[] WorkoutInfo = lines[0].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
                     HuidigeWorkout Page = (HuidigeWorkout)WorkoutPage.CurrentPage;
-                    // The last ';' field of the first line in Workout.txt is overwritten with the
+                    // The last ';' field of the first line in the file is overwritten with the
                     // tab index. Empty fields were dropped by the split, so the rejoined line
                     // loses them.
                     WorkoutInfo[WorkoutInfo.Length - 1] = Page.Index.ToString();

@@ -152,12 +152,13 @@ namespace Jalvino.Screens
             {
                 for (int j = 0; j < Locations.Count; j++)
                 {
-                    // Log 2 plots the weight used.
+                    string Used = workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].UsedWeight;
+                    // Log 2 plots the weight used; a week not logged yet goes to ShowData empty.
                     if (workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].Log == 2)
                     {
                         Array.Resize(ref labels, labels.Length + 1);
                         Array.Resize(ref values, values.Length + 1);
-                        values[values.Length - 1] = Convert.ToSingle(Convert.ToDouble(workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].UsedWeight)).ToString();
+                        values[values.Length - 1] = Used.Length > 0 ? Convert.ToSingle(Convert.ToDouble(Used)).ToString() : Used;
                         labels[labels.Length - 1] = " ";
                     }
                     // Log 1 plots volume as weight times sets times reps. Example: 50, 3 and "10"
@@ -166,7 +167,7 @@ namespace Jalvino.Screens
                     {
                         Array.Resize(ref labels, labels.Length + 1);
                         Array.Resize(ref values, values.Length + 1);
-                        float Weight = Convert.ToSingle(Convert.ToDouble(workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].UsedWeight));
+                        float Weight = Used.Length > 0 ? Convert.ToSingle(Convert.ToDouble(Used)) : 0;
                         float Sets = Convert.ToSingle(Convert.ToDouble(workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].Sets));
                         string[] R = workout.Days[Locations[j].Day + i * workout.Style.Days].Exercises[Locations[j].Ex].Repetitions.Split('-');
                         float Reps = 1;
@@ -179,7 +180,7 @@ namespace Jalvino.Screens
                         {
                             Reps = Convert.ToSingle(Convert.ToInt32(R[0]));
                         }
-                        values[values.Length - 1] = (Weight * Sets * Reps).ToString();
+                        values[values.Length - 1] = Used.Length > 0 ? (Weight * Sets * Reps).ToString() : Used;
                         labels[labels.Length - 1] = " ";
                     }
                 }

@@ -166,7 +166,9 @@ public partial class ImagePopUp : PopupPage
             var tod = new TapGestureRecognizer();
             tod.Tapped += (s, e) =>
             {
-                Navigation.PushAsync(new Profile(true));
+                var profile = new Profile(true);
+                profile.GoToManual += (sender, args) => App.GoToManual(profile, profile.QRHandler_QrResultAvailable);
+                Navigation.PushAsync(profile);
                 if (PopupNavigation.PopupStack.Contains(this))
                 {
                     PopupNavigation.RemovePageAsync(this);

@@ -309,7 +309,7 @@ namespace Jalvino.Screens {
             };
         }
 
-        private void QRHandler_QrResultAvailable(object sender, EventArgs e) {
+        internal void QRHandler_QrResultAvailable(object sender, EventArgs e) {
             string [] stringArray = { "", "" };
             // sender must be a string array. Fewer than three entries means success and closes the
             // mail page. Otherwise the entries are the alert title, message and button texts.
@@ -321,7 +321,7 @@ namespace Jalvino.Screens {
                 // show error
                 if (((string[])sender).Length > 3) {
                     // Four entries mean title, message, accept and cancel. GoToManual is then
-                    // raised and must have a subscriber, or the call throws.
+                    // raised: the menu that opens Profile has App ask for the code by hand.
                     DisplayAlert(((string[])sender)[0], ((string[])sender)[1], ((string[])sender)[2], ((string[])sender)[3]);
                     GoToManual(null, EventArgs.Empty);
                 } else {

@@ -119,7 +119,7 @@ public partial class Video
                     }
 
 
-                    string ExName = MyTempWorkout.Days[x].Exercises[y].Name;
+                    string ExName = "";
 
                     if (CardioType != null && CardioType.Length > 0)
                     {
@@ -128,6 +128,8 @@ public partial class Video
                         if (CardioType == "e")
                             ExName = MyTempWorkout.Days[x].EndCardio[y].Name;
                     }
+                    else
+                        ExName = MyTempWorkout.Days[x].Exercises[y].Name;
 
                     var VidData = File.ReadAllLines(VidPath);
 

@@ -40,8 +40,10 @@ public class HistoryTests : WorkoutFixture
         Until(() => navigation.CurrentPage is TabbedPage);
         var tabs = (TabbedPage)navigation.CurrentPage;
         Assert.Equal(new[] { "1.1", "1.2", "2.1", "2.2" }, tabs.Children.Select(p => p.Title));
+        string current = Read("Workout.txt");
         tabs.CurrentPage = tabs.Children[3];
-        Assert.Equal("True;2;11;1;KRACHTTRAINING;0;3", File.ReadLines(Path.Combine(Data, "Workout.txt")).First());
+        Assert.Equal(current, Read("Workout.txt"));
+        Assert.Equal("True;2;11;1;KRACHTTRAINING;0;3", File.ReadLines(Path.Combine(Data, "History", "04-12-2026 09:00.txt")).First());
 
         navigation.PopAsync().Wait();
         Host.Tap(Icons(archive, "open_training.png").ElementAt(1));

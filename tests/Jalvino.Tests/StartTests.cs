@@ -83,6 +83,36 @@ public class StartTests : Fixture
     }
 
     [Fact]
+    public void ProfileFromTheMenuAsksAFailedCodeByHandAndRefusesAWrongOne()
+    {
+        var nav = ShowMain();
+        Host.Tap(nav.CurrentPage.GetVisualTreeDescendants().OfType<Image>().First(i => i.GestureRecognizers.Count > 0));
+        var menu = (ImagePopUp)RGPopup.Maui.Services.PopupNavigation.PopupStack.Last();
+        Host.Tap((View)((Grid)((Frame)menu.FindByName("Frame1")).Content).Children[0]);
+        var profile = (Profile)nav.CurrentPage;
+        Host.Answers.Enqueue(true);
+        Host.Answers.Enqueue("ABC123");
+        profile.QRHandler_QrResultAvailable(new[] { "Licentie", "Fout", "Ja", "Nee" }, EventArgs.Empty);
+        Until(() => Alerted("Gescande QR incorrect."));
+        Assert.True(Alerted(Translate.Get("Voer de activatiecode handmatig in.")));
+        Assert.False(File.Exists(Path.Combine(Data, "Lic.txt")));
+    }
+
+    [Fact]
+    public void RequiredMailOpensTheMailPageUntilAnAddressIsVerified()
+    {
+        Write("Mail.txt", "req");
+        var nav = ShowMain();
+        Until(() => nav.CurrentPage is Mail);
+
+        Host.Alerts.Clear();
+        Preferences.Set("verified_email", "jan@jalvino.example");
+        nav.PopAsync().Wait();
+        Assert.IsType<MainPage>(nav.CurrentPage);
+        Assert.Empty(Host.Alerts);
+    }
+
+    [Fact]
     public void MainPageWithoutTrainingShowsTheScanHint()
     {
         var nav = ShowMain();
@@ -107,13 +137,15 @@ public class StartTests : Fixture
         }
     }
 
-    [Fact]
-    public void ScannedTrainingCodeOpensItsWeekTabs()
+    [Theory]
+    [InlineData("Week.txt", "1.1 1.2 2.1 2.2")]
+    [InlineData("Eigen.txt", "1.1")]
+    public void ScannedTrainingCodeOpensItsWeekTabs(string file, string tabs)
     {
         var nav = ShowMain();
-        Scan(nav, TrainingCode(Server + "TestGym/Week.txt"));
+        Scan(nav, TrainingCode(Server + "TestGym/" + file));
         Until(() => nav.CurrentPage is TabbedPage);
-        Assert.Equal(new[] { "1.1", "1.2", "2.1", "2.2" }, ((TabbedPage)nav.CurrentPage).Children.Select(p => p.Title));
+        Assert.Equal(tabs.Split(' '), ((TabbedPage)nav.CurrentPage).Children.Select(p => p.Title));
     }
 
     [Fact]

@@ -109,6 +109,24 @@ public class WorkoutTests : WorkoutFixture
         Assert.Equal(new[] { "1", "2" }, chart.Chart.Entries.Select(e => e.Label));
     }
 
+    [Fact]
+    public void GrafiekPlotsAWeekNotLoggedYetAsZero()
+    {
+        string path = Fetch("TestGym/Week.txt", "Workout.txt");
+        var lines = File.ReadAllLines(path);
+        lines[14] = "Borstpress;8-12;3;0;1;1;$$;$50$";
+        lines[15] = "Squat;10;3;0;2;2;$$;$70$";
+        File.WriteAllLines(path, lines);
+        var grafiek = new Grafiek(path);
+        var picker = All<Picker>(grafiek).Single();
+        var chart = All<ChartView>(grafiek).Single();
+
+        picker.SelectedIndex = 1;
+        Assert.Equal(new float?[] { 60, 0 }, chart.Chart.Entries.Select(e => e.Value));
+        picker.SelectedIndex = 0;
+        Assert.Equal(new float?[] { 1200, 0 }, chart.Chart.Entries.Select(e => e.Value));
+    }
+
     [Theory]
     [InlineData("0;0", "", "https://videos.example/Borstpress.mp4")]
     [InlineData("1;0", "p", "https://videos.example/Roeien.mp4")]
@@ -126,12 +144,31 @@ public class WorkoutTests : WorkoutFixture
     }
 
     [Fact]
+    public void VideoOfAnEndCardioItemPastTheDaysExercisesComesFromTheEndCardio()
+    {
+        var lines = File.ReadAllLines(Fetch("TestGym/Dag.txt", "WorkoutDay.txt")).Append("Loopband;0;10;0;0;0;$2000$").Append("Crosstrainer;0;5;0;0;0;$500$");
+        Write("WorkoutDay.txt", lines.ToArray());
+        Fetch("TestGym/VidDay.txt", "VidDay.txt");
+        var video = new Video(new Video.ScreenSize { Width = 420, Height = 800 }, "0;2", false, "e");
+        Host.Show(video);
+        Assert.Equal("https://videos.example/Crosstrainer.mp4", All<CommunityToolkit.Maui.Views.MediaElement>(video).Single().Source.Uri.ToString());
+    }
+
+    [Fact]
     public void VideoSaysNoVideoForANameWithoutOne()
     {
         Fetch("TestGym/Dag.txt", "WorkoutDay.txt");
         Fetch("TestGym/Vid.txt", "VidDay.txt");
         Host.Show(new Video(new Video.ScreenSize { Width = 420, Height = 800 }, "0;0", false, "p"));
         Until(() => Alerted(Translate.Get("Voor de gekozen oefening is geen video beschikbaar.")));
+    }
+
+    [Fact]
+    public void OnlyTheCurrentProgrammesPagesOfferTheShareCard()
+    {
+        static bool Shares(HuidigeWorkout page) => All<Image>(page).Any(i => ((FileImageSource)i.Source).File == "delen.png");
+        Assert.True(Shares(Page(Fetch("TestGym/Week.txt", "Workout.txt"), 0)));
+        Assert.False(Shares(Page(Fetch("TestGym/Dag.txt", "WorkoutDay.txt"), 0)));
     }
 
     [Fact]
