@@ -100,9 +100,9 @@ namespace Jalvino
             LBLHint.IsVisible = !File.Exists(WorkoutPath) && !File.Exists(WorkoutDayPath);
 
             bool activated = Activated;
-            if (Activated)
+            Activated = false;
+            if (activated)
             {
-                Activated = false;
                 try
                 {
                     string[] lines = File.ReadAllLines(Path.Combine(DataPath, "Lic.txt"))[0].Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
