@@ -154,7 +154,7 @@ namespace Jalvino
                 sporter_name = Name,
                 gym_id = gymID.ToString(),
                 sporter_email_address = bioProfile.Email,
-                bio_content = Convert.ToBase64String(Encoding.ASCII.GetBytes(JsonConvert.SerializeObject(bioProfile)))
+                bio_content = Convert.ToBase64String(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(bioProfile)))
 
             };
             request.AddParameter("application/json", JsonConvert.SerializeObject(body), ParameterType.RequestBody);
@@ -307,7 +307,7 @@ namespace Jalvino
                 sporter_id = sID,
                 training_name = trainingName,
                 created_by = "Mobile",
-                training_content = Convert.ToBase64String(Encoding.ASCII.GetBytes(training))
+                training_content = Convert.ToBase64String(Encoding.UTF8.GetBytes(training))
             };
             request.AddParameter("application/json", JsonConvert.SerializeObject(body), ParameterType.RequestBody);
             try
@@ -355,7 +355,7 @@ namespace Jalvino
                     // single object. Base64 content never contains brackets.
                     JObject obj = GetJSONValue(response.Content.Replace("[", "").Replace("]", ""));
                     InExport file = new InExport();
-                    return file.OpenXMLFile(Encoding.ASCII.GetString(Convert.FromBase64String(obj.GetValue("training_content").ToString().Replace("[", "").Replace("]", ""))));
+                    return file.OpenXMLFile(Encoding.UTF8.GetString(Convert.FromBase64String(obj.GetValue("training_content").ToString().Replace("[", "").Replace("]", ""))));
 
                 }
             }
@@ -451,7 +451,7 @@ namespace Jalvino
                     // Without a stored timestamp, the server profile is always taken.
                     if (!current_valid) update_necessary = true;
 
-                    if (update_necessary) bioProfile = Encoding.ASCII.GetString(Convert.FromBase64String(obj.GetValue("bio_content").ToString()));
+                    if (update_necessary) bioProfile = Encoding.UTF8.GetString(Convert.FromBase64String(obj.GetValue("bio_content").ToString()));
 
                     if (bioProfile == null) return false;
                     if (bioProfile.Length < 2) return false;

@@ -118,13 +118,15 @@ namespace Jalvino
                 string mail = File.ReadAllLines(Path.Combine(DataPath, "Mail.txt"))[0];
                 if (Preferences.Get("verified_email", "").Length == 0)
                 {
+                    Mail mailPage = new Mail(true, true);
+                    mailPage.NewValidMail += (s, e) => Navigation.RemovePage(mailPage);
                     if (mail == "req")
                     {
                         await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool heeft aangegeven dat het verplicht is een e-mail adres in te geven om de app te kunnen gebruiken."), Translate.Get("Aanmelden"));
-                        await Navigation.PushAsync(new Mail(true, true));
+                        await Navigation.PushAsync(mailPage);
                     }
                     else if (mail == "pos" && activated && await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool vraagt een e-mail adres in te geven. Het e-mail adres wordt enkel gebruik om u te koppelen met de trainers."), Translate.Get("Aanmelden"), Translate.Get("Annuleren")))
-                        await Navigation.PushAsync(new Mail(true, true));
+                        await Navigation.PushAsync(mailPage);
                 }
             }
             catch (Exception) { }
@@ -215,12 +217,11 @@ namespace Jalvino
                 Workout Workout = new Workout();
                 if (Workout.ReadFile(path))
                 {
-                    string VidPath = Path.Combine(DataPath, Workout.Style.Week ? "Vid.txt" : "VidDay.txt");
                     SWorkout sWorkout = new SWorkout
                     {
                         Days = Workout.Days,
                         Style = Workout.Style,
-                        Videos = File.Exists(VidPath) ? File.ReadAllLines(VidPath) : new string[0]
+                        Videos = new string[0]
                     };
                     new Insight_API().PutTraining(Workout.Style.name, new InExport().SaveXMLFile(sWorkout), Workout.Style.Week);
                 }

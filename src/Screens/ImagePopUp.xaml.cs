@@ -208,11 +208,11 @@ public partial class ImagePopUp : PopupPage
             // empty, so the editor opens blank.
             if (strCode[Index].Contains(";"))
             {
-                TLin = Encoding.ASCII.GetString(Convert.FromBase64String(strCode[Index].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[1])).Replace("<lf>", Environment.NewLine);    
+                TLin = Encoding.UTF8.GetString(Convert.FromBase64String(strCode[Index].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[1])).Replace("<lf>", Environment.NewLine);    
             }
             else
             {
-                TLin = Encoding.ASCII.GetString(Convert.FromBase64String(strCode[Index])).Replace("<lf>", Environment.NewLine);
+                TLin = Encoding.UTF8.GetString(Convert.FromBase64String(strCode[Index])).Replace("<lf>", Environment.NewLine);
             }
             }
             catch (Exception)
@@ -413,10 +413,10 @@ public partial class ImagePopUp : PopupPage
                 string[] strCode = File.ReadAllLines(GNotePath);
                 // Keeps whatever comes before the first ';' on the line and replaces only the note
                 // after it. Newlines become "<lf>" and the text is Base64 encoded, so a note
-                // always stays on one line. The constructor reads it back with the same ASCII and
+                // always stays on one line. The constructor reads it back with the same UTF-8 and
                 // "<lf>" scheme, so the two must change together.
                 strCode[Convert.ToInt32(customEditor.AutomationId)] = strCode[Convert.ToInt32(customEditor.AutomationId)].Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)[0] + ";"
-                        + Convert.ToBase64String(Encoding.ASCII.GetBytes(customEditor.Text.Replace(Environment.NewLine, "<lf>")));
+                        + Convert.ToBase64String(Encoding.UTF8.GetBytes(customEditor.Text.Replace(Environment.NewLine, "<lf>")));
                 // The whole file is rewritten, not just the changed line.
                 File.WriteAllLines(GNotePath, strCode);
                 

@@ -1,5 +1,3 @@
-using System.Text.RegularExpressions;
-
 namespace Jalvino.Tests;
 
 public class ActivationTests : Fixture
@@ -59,11 +57,7 @@ public class ActivationTests : Fixture
         mail.AcitvateCodeReady += (s, e) => Assert.Fail("activated");
         email.Text = adres;
         Host.Tap(send);
-        using var client = new HttpClient();
-        string body = null;
-        Until(() => (body = System.Text.Json.Nodes.JsonNode.Parse(client.GetStringAsync(Server + "mails").Result).AsArray()
-            .FirstOrDefault(m => (string)m["to"] == adres)?["body"]?.ToString()) != null);
-        code.Text = Regex.Match(body, @"\d{6}").Value;
+        code.Text = MailedCode(adres);
         Host.Tap(verify);
         Until(() => Alerted(Translate.Get("Het e-mail adres kan niet gekoppeld worden.")));
         Assert.Equal(adres, Preferences.Get("verified_email", ""));

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using SkiaSharp;
 using ZXing;
 using ZXing.QrCode;
@@ -77,6 +78,16 @@ public abstract class Fixture
     }
 
     protected static bool Alerted(string text) => Host.Alerts.Any(a => a.Contains(text));
+
+    /// <summary>The verification code that the SMTP sink received for an address.</summary>
+    protected static string MailedCode(string adres)
+    {
+        using var client = new HttpClient();
+        string body = null;
+        Until(() => (body = System.Text.Json.Nodes.JsonNode.Parse(client.GetStringAsync(Server + "mails").Result).AsArray()
+            .FirstOrDefault(m => (string)m["to"] == adres)?["body"]?.ToString()) != null);
+        return Regex.Match(body, @"\d{6}").Value;
+    }
 
     /// <summary>A training QR code as ScanWorkoutQ.RunQr reads it.</summary>
     protected static string TrainingCode(string url)

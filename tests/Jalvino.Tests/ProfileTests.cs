@@ -44,11 +44,11 @@ public class ProfileTests : Fixture
     {
         var client = Client();
         var gym = JsonNode.Parse(client.GetStringAsync(Server + "api/gyms?gym_name=TestGym").Result);
-        var bio = new BioProfile { Name = "Piet", Surname = "Pieters", Email = email, Birthday = "15-03-1990", Gender = 2 };
+        var bio = new BioProfile { Name = "Zoë", Surname = "Pieters", Email = email, Birthday = "15-03-1990", Gender = 2 };
         client.PutAsJsonAsync(Server + "api/sporters", new
         {
-            sporter_name = "Piet Pieters", gym_id = (int)gym["gym_id"], sporter_email_address = email,
-            bio_content = Convert.ToBase64String(Encoding.ASCII.GetBytes(JsonConvert.SerializeObject(bio))),
+            sporter_name = "Zoë Pieters", gym_id = (int)gym["gym_id"], sporter_email_address = email,
+            bio_content = Convert.ToBase64String(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(bio))),
         }).Result.EnsureSuccessStatusCode();
         Preferences.Set("verified_email", email);
         Preferences.Set("API_S_UT", "2000-01-01T00:00:00Z");
@@ -62,14 +62,14 @@ public class ProfileTests : Fixture
         Until(() => Alerted(Translate.Get("Om het profiel aan te maken is het nodig om een naam in te vullen.")));
         Assert.Null(Sporter());
 
-        page.FindByName<Entry>("EName").Text = "Jan";
+        page.FindByName<Entry>("EName").Text = "Zoë";
         page.FindByName<Entry>("ESurname").Text = "Jansen";
         page.FindByName<Entry>("EEmail").Text = email;
         Host.Tap(page.FindByName<Frame>("FRMB1"));
         Host.Tap(page.FindByName<Frame>("FRMS1"));
-        Until(() => (string)Sporter()?["sporter_name"] == "Jan Jansen");
-        var bio = JsonConvert.DeserializeObject<BioProfile>(Encoding.ASCII.GetString(Convert.FromBase64String((string)Sporter()["bio_content"])));
-        Assert.Equal(1, bio.Gender);
+        Until(() => (string)Sporter()?["sporter_name"] == "Zoë Jansen");
+        var bio = JsonConvert.DeserializeObject<BioProfile>(Encoding.UTF8.GetString(Convert.FromBase64String((string)Sporter()["bio_content"])));
+        Assert.Equal((1, "Zoë"), (bio.Gender, bio.Name));
     }
 
     [Fact]
@@ -77,7 +77,7 @@ public class ProfileTests : Fixture
     {
         PutSporter();
         var page = Open();
-        Assert.Equal("Piet", page.FindByName<Entry>("EName").Text);
+        Assert.Equal("Zoë", page.FindByName<Entry>("EName").Text);
         Assert.Equal("Pieters", page.FindByName<Entry>("ESurname").Text);
         Assert.Equal(email, page.FindByName<Entry>("EEmail").Text);
         Assert.Equal(new DateTime(1990, 3, 15), page.FindByName<DatePicker>("DPBirthday").Date);

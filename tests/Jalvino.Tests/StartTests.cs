@@ -105,9 +105,15 @@ public class StartTests : Fixture
         var nav = ShowMain();
         Until(() => nav.CurrentPage is Mail);
 
+        var mail = nav.CurrentPage;
+        var entries = mail.GetVisualTreeDescendants().OfType<Entry>().ToList();
+        string adres = Guid.NewGuid().ToString("N") + "@jalvino.example";
+        entries[0].Text = adres;
+        Host.Tap(Knop(mail, "Verstuur verificatiecode"));
+        entries[1].Text = MailedCode(adres);
+        Until(() => Alerted(Translate.Get("De code is verzonden.")));
         Host.Alerts.Clear();
-        Preferences.Set("verified_email", "jan@jalvino.example");
-        nav.PopAsync().Wait();
+        Host.Tap(Knop(mail, "Verifiëren"));
         Assert.IsType<MainPage>(nav.CurrentPage);
         Assert.Empty(Host.Alerts);
     }
@@ -186,7 +192,7 @@ public class StartTests : Fixture
             {
                 Style = new Style { Week = true, Days = 1, StyleNR = 11, Version = 1, name = name, Progression = "2.5" },
                 Days = new[] { new Day { Exercises = new[] { new Exercise { Name = "Squat", Repetitions = "10", Sets = 3 } } } },
-                Videos = new string[0],
+                Videos = new[] { "https://videos.example/Squat.mp4" },
             }))),
         })).Result.EnsureSuccessStatusCode();
         try
@@ -205,7 +211,7 @@ public class StartTests : Fixture
             Scan(nav, TrainingCode(Server + "TestGym/Week.txt"));
             SWorkout put = default;
             Until(() => (put = api.GetTraining(Convert.ToInt32(Preferences.Get("API_TW_ID", "0")))).Style.name == "KRACHTTRAINING");
-            Assert.Equal(4, put.Days.Length);
+            Assert.Equal((4, 0), (put.Days.Length, put.Videos.Length));
         }
         finally
         {

@@ -58,7 +58,7 @@ public class WorkoutTests : WorkoutFixture
             for (int i = 0; i < day.Exercises.Length; i++) day.Exercises[i].Units = new[] { "Kilogram" };
             for (int i = 0; i < day.EndCardio.Length; i++) day.EndCardio[i].Units = new[] { "Meter" };
         }
-        var notes = Enumerable.Range(0, 10).Select(i => Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("note " + i))).ToArray();
+        var notes = Enumerable.Range(0, 10).Select(i => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Knieën " + i))).ToArray();
         Assert.True(new Insight_API().SaveWorkout(new SWorkout { Days = workout.Days, Style = workout.Style, Notes = notes, Videos = new[] { "-" } }));
         Assert.Equal(before, Read("Workout.txt"));
 
@@ -66,12 +66,12 @@ public class WorkoutTests : WorkoutFixture
         var page = Page(path, 2);
         Host.Tap(All<Frame>(page).Where(f => f.Content is LabelFont l && l.Text == Translate.Get("Notitie")).ElementAt(2));
         var editor = All<CustomEditor>(PopupNavigation.PopupStack.Last()).Single();
-        Assert.Equal("note 2", editor.Text);
+        Assert.Equal("Knieën 2", editor.Text);
 
-        editor.Text = "zwaarder";
+        editor.Text = "Knieën naar buiten, 3 tellen zakken";
         Host.Tap(All<LabelFont>(PopupNavigation.PopupStack.Last()).Single(l => l.Text == Translate.Get("Opslaan")));
         Host.Tap(All<Frame>(page).Where(f => f.Content is LabelFont l && l.Text == Translate.Get("Notitie")).ElementAt(2));
-        Assert.Equal("zwaarder", All<CustomEditor>(PopupNavigation.PopupStack.Last()).Single().Text);
+        Assert.Equal("Knieën naar buiten, 3 tellen zakken", All<CustomEditor>(PopupNavigation.PopupStack.Last()).Single().Text);
     }
 
     [Fact]
