@@ -118,15 +118,14 @@ namespace Jalvino
                 string mail = File.ReadAllLines(Path.Combine(DataPath, "Mail.txt"))[0];
                 if (Preferences.Get("verified_email", "").Length == 0)
                 {
-                    Mail mailPage = new Mail(true, true);
-                    mailPage.NewValidMail += (s, e) => Navigation.RemovePage(mailPage);
                     if (mail == "req")
-                    {
                         await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool heeft aangegeven dat het verplicht is een e-mail adres in te geven om de app te kunnen gebruiken."), Translate.Get("Aanmelden"));
+                    if (mail == "req" || mail == "pos" && activated && await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool vraagt een e-mail adres in te geven. Het e-mail adres wordt enkel gebruik om u te koppelen met de trainers."), Translate.Get("Aanmelden"), Translate.Get("Annuleren")))
+                    {
+                        Mail mailPage = new Mail(true, true);
+                        mailPage.NewValidMail += (s, e) => Navigation.RemovePage(mailPage);
                         await Navigation.PushAsync(mailPage);
                     }
-                    else if (mail == "pos" && activated && await DisplayAlert(Translate.Get("E-mail"), Translate.Get("Uw sportschool vraagt een e-mail adres in te geven. Het e-mail adres wordt enkel gebruik om u te koppelen met de trainers."), Translate.Get("Aanmelden"), Translate.Get("Annuleren")))
-                        await Navigation.PushAsync(mailPage);
                 }
             }
             catch (Exception) { }
