@@ -145,7 +145,7 @@ namespace Jalvino
                 return false;
 
             bool putSecondTimeSporter = false;
-            var client = new RestClient(ClientAdres + "sporters?sporter_name=" + Name + "&gym_id=" + gymID.ToString() + "&sporter_email_address=" + bioProfile.Email);
+            var client = new RestClient(ClientAdres + "sporters?sporter_name=" + WebUtility.UrlEncode(Name) + "&gym_id=" + gymID.ToString() + "&sporter_email_address=" + WebUtility.UrlEncode(bioProfile.Email));
             var request = new RestRequest(Method.PUT);
 
             request.AddHeader("Authorization", "Bearer " + Token);
@@ -177,7 +177,7 @@ namespace Jalvino
 
                         putSecondTimeSporter = true;
 
-                        client = new RestClient(ClientAdres + "sporters?sporter_id=" + sID.ToString() + "&sporter_name=" + Name + "&gym_id=" + gymID.ToString() + "&sporter_email_address=" + bioProfile.Email);
+                        client = new RestClient(ClientAdres + "sporters?sporter_id=" + sID.ToString() + "&sporter_name=" + WebUtility.UrlEncode(Name) + "&gym_id=" + gymID.ToString() + "&sporter_email_address=" + WebUtility.UrlEncode(bioProfile.Email));
                         continue;
 
                     }
@@ -253,7 +253,7 @@ namespace Jalvino
         public int GetSporterID(string Email)
         {
 
-            var client = new RestClient(ClientAdres + "sporters?sporter_email_address=" + Email + "&show_trainings=false&show_content=false");
+            var client = new RestClient(ClientAdres + "sporters?sporter_email_address=" + WebUtility.UrlEncode(Email) + "&show_trainings=false&show_content=false");
             var request = new RestRequest(Method.GET);
 
             request.AddHeader("Authorization", "Bearer " + Token);
@@ -425,7 +425,7 @@ namespace Jalvino
         public bool newBioAvailable(string Email, out string bioProfile)
         {
             bioProfile = "";
-            var client = new RestClient(ClientAdres + "sporters?sporter_email_address=" + Email + "&show_trainings=false&show_content=true&show_check_moments=false");
+            var client = new RestClient(ClientAdres + "sporters?sporter_email_address=" + WebUtility.UrlEncode(Email) + "&show_trainings=false&show_content=true&show_check_moments=false");
             var request = new RestRequest(Method.GET);
 
         
@@ -615,10 +615,11 @@ namespace Jalvino
 
 
                 // Day plans keep their videos in VidDay.txt, separate from week plans.
+                string VidFile = VidPath;
                 if (!workout.Style.Week)
-                    VidPath = Path.Combine(DataPath, "VidDay.txt");
+                    VidFile = Path.Combine(DataPath, "VidDay.txt");
 
-                File.WriteAllLines(VidPath, workout.Videos);
+                File.WriteAllLines(VidFile, workout.Videos);
 
 
                 string Trainingnumber = Workout.Trainingnumber(ToSave.ToArray(), workout.Style.name);

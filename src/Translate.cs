@@ -165,7 +165,7 @@ public class Translate:IValueConverter {
         // Every entry sets all eight languages. The German, Spanish, French, Italian, Polish and
         // Turkish cases in Get only reach English when their own column is null, and none is null
         // here.
-        var toAdd =new Tstring(){ Nederlands = "Trillen in programma", English = "Vibration in Programm", Deutsch = "Vibration im Programm", español = "Vibración en el programa", français = "Vibrations dans le programme", italiano = "Vibrare nel programma", polski = "Wibracje w programie", Türkçe = "Programda titreşim"};
+        var toAdd =new Tstring(){ Nederlands = "Trillen in programma", English = "Vibration in program", Deutsch = "Vibration im Programm", español = "Vibración en el programa", français = "Vibrations dans le programme", italiano = "Vibrare nel programma", polski = "Wibracje w programie", Türkçe = "Programda titreşim"};
         Tstrings.Add(toAdd);
         toAdd = new Tstring() { Nederlands = "Taal", English = "Language", Deutsch = "Sprache", español = "Idioma", français = "Langue", italiano = "Lingua", polski = "Język", Türkçe = "Dil"};
         Tstrings.Add(toAdd);
@@ -333,7 +333,7 @@ public class Translate:IValueConverter {
         Tstrings.Add(toAdd);
         // Fragment with a trailing space in the key. It only matches when the caller includes that
         // space before adding the date after it.
-        toAdd = new Tstring() { Nederlands = "Licentie is geldig tot ", English = "License is valid until ", Deutsch = "Die Lizenz ist gültig bis ", español = "La licencia es válida hasta ", français = "La licence est valable jusqu'à", italiano = "La licenza è valida fino a ", polski = "Licencja jest ważna do ", Türkçe = "Lisans şu tarihe kadar geçerlidir " };
+        toAdd = new Tstring() { Nederlands = "Licentie is geldig tot ", English = "License is valid until ", Deutsch = "Die Lizenz ist gültig bis ", español = "La licencia es válida hasta ", français = "La licence est valable jusqu'à ", italiano = "La licenza è valida fino a ", polski = "Licencja jest ważna do ", Türkçe = "Lisans şu tarihe kadar geçerlidir " };
         Tstrings.Add(toAdd);
         toAdd= new Tstring() { Nederlands = "Activatiecode Verlopen.", English = "Activation Code Expired.", Deutsch = "Aktivierungscode Abgelaufen.", español = "Código de activación caducado.", français = "Code d'activation expiré.", italiano = "Codice di attivazione scaduto.", polski = "Kod aktywacyjny Expired.", Türkçe = "Aktivasyon kodunun süresi doldu." };
         Tstrings.Add(toAdd);

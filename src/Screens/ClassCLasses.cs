@@ -70,7 +70,7 @@ namespace Jalvino.Screens
 
                         if (!cached)
                         {
-                            WebClient webClient = new();
+                            using WebClient webClient = new();
                             // Synchronous download into dir. This code does not create dir, so it
                             // must already exist.
                             webClient.DownloadFile(getval(s), Path.Combine(dir, fileName));
@@ -165,7 +165,7 @@ namespace Jalvino.Screens
                 }
                 if (!cached)
                 {
-                    WebClient webClient = new ();
+                    using WebClient webClient = new ();
                     webClient.DownloadFile(sdata[1], Path.Combine(dir, fileName));
                     img.Source = Path.Combine(dir, fileName);
                 }

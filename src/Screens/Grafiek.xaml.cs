@@ -173,8 +173,8 @@ namespace Jalvino.Screens
                         float Reps = 1;
                         if (R.Length > 1)
                         {
-                            // The division is done on integers, so "8-11" gives 9, not 9.5.
-                            Reps = Convert.ToSingle((Convert.ToInt32(R[0]) + Convert.ToInt32(R[1])) / 2);
+                            // The average of the range, so "8-11" gives 9.5.
+                            Reps = Convert.ToSingle((Convert.ToInt32(R[0]) + Convert.ToInt32(R[1])) / 2.0);
                         }
                         else
                         {

@@ -61,7 +61,7 @@ public partial class Informatie : ContentPage
 
     }
 
-    private void CreateInfo() {
+    private async void CreateInfo() {
 
         Grid GymTextGridBACK = new Grid();
         bool ISbool = false;
@@ -75,7 +75,7 @@ public partial class Informatie : ContentPage
 
             var webClient = new System.Net.WebClient();
             // A missing GYMInfo.txt or a failed download skips to the catch below.
-            File.WriteAllText(Path.Combine(DataPath, "InfoList.txt"), webClient.DownloadString(LinkSTTXT));
+            File.WriteAllText(Path.Combine(DataPath, "InfoList.txt"), await webClient.DownloadStringTaskAsync(LinkSTTXT));
 
             string[] Lines = File.ReadAllLines(Path.Combine(DataPath, "InfoList.txt"));
 
@@ -98,7 +98,7 @@ public partial class Informatie : ContentPage
 
                 Title = " ";
 
-                TrainerInfo trainer = new TrainerInfo(Lines);
+                TrainerInfo trainer = await Task.Run(() => new TrainerInfo(Lines));
 
                 // At width 420 with four icons this is 344 / 8 = 43.
                 double IconSize = (SizeOfScreen.Width - 76) / (2 * trainer.icoSpes.Count);
@@ -274,14 +274,14 @@ public partial class Informatie : ContentPage
                                 else
                                 {
                                     webClient = new System.Net.WebClient();
-                                    webClient.DownloadFile(line, Path.Combine(IMGSPath, imgname));
+                                    await webClient.DownloadFileTaskAsync(line, Path.Combine(IMGSPath, imgname));
                                     img.Source = Path.Combine(IMGSPath, imgname);
 
                                 }
                             }
                             else {
                                 webClient = new System.Net.WebClient();
-                                webClient.DownloadFile(line, Path.Combine(IMGSPath, imgname));
+                                await webClient.DownloadFileTaskAsync(line, Path.Combine(IMGSPath, imgname));
                                 img.Source = Path.Combine(IMGSPath, imgname);
 
                             }

@@ -44,7 +44,7 @@ public partial class SharePopUp : PopupPage
         foreach (Exercise exercise in days.SelectMany(d => d.Exercises))
         {
             string[] R = exercise.Repetitions.Split('-');
-            int Reps = R.Length > 1 ? (Convert.ToInt32(R[0]) + Convert.ToInt32(R[1])) / 2 : Convert.ToInt32(R[0]);
+            double Reps = R.Length > 1 ? (Convert.ToInt32(R[0]) + Convert.ToInt32(R[1])) / 2.0 : Convert.ToInt32(R[0]);
             if (double.TryParse(exercise.UsedWeight, out double weight))
                 total += weight * exercise.Sets * Reps;
         }

@@ -281,7 +281,7 @@ public partial class Video
             }
             catch (Exception ex)
             {
-
+                this.DisplayAlert(Translate.Get("Video"), Translate.Get("Openen video mislukt.") + Environment.NewLine + Environment.NewLine + exceptionToString.GetMessage(ex), Translate.Get("Oké"));
             }
         }
     }

@@ -226,7 +226,7 @@ static class Req
         foreach (var part in (r.QueryString.Value ?? "").TrimStart('?').Split('&'))
         {
             var kv = part.Split('=', 2);
-            if (Uri.UnescapeDataString(kv[0]) == name) return kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "";
+            if (Uri.UnescapeDataString(kv[0]) == name) return kv.Length > 1 ? Uri.UnescapeDataString(kv[1].Replace('+', ' ')) : "";
         }
         return null;
     }

@@ -78,6 +78,12 @@ public class GymServiceTests : Fixture
         Assert.True(api.SaveWorkout(found));
         Assert.Equal("https://videos.example/Squat.mp4", Read("Vid.txt").Trim());
         Assert.Contains("Kilogram;" + workout.Notes[1], File.ReadAllText(Directory.GetFiles(Data, "Note*.txt").Single()));
+
+        // A day plan saved by the same instance keeps its videos apart from the week plan's.
+        workout.Style.Week = false;
+        workout.Videos = new[] { "https://videos.example/Dag.mp4" };
+        Assert.True(api.SaveWorkout(workout) && api.SaveWorkout(found));
+        Assert.Equal(("https://videos.example/Squat.mp4", "https://videos.example/Dag.mp4"), (Read("Vid.txt").Trim(), Read("VidDay.txt").Trim()));
     }
 
     [Fact]

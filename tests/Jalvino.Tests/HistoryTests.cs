@@ -56,6 +56,7 @@ public class HistoryTests : WorkoutFixture
     {
         Write("GYMInfo.txt", Server + "TestGym/");
         var info = new Informatie(-1, Size);
+        Until(() => All<LabelFont>(info).Count() == 3);
         var texts = All<LabelFont>(info).Select(l => l.Text).ToList();
         Assert.Equal(new[] { "Welkom bij TestGym", "Sportschool voor iedereen", "Open van maandag tot en met zaterdag." }, texts);
         Assert.True(File.Exists(Path.Combine(Data, "IMGS", "foto.png")));
@@ -70,8 +71,17 @@ public class HistoryTests : WorkoutFixture
     }
 
     [Fact]
-    public void InformatieFallsBackToTheIntroPictureWithoutGymInfo()
+    public void InformatieFallsBackToTheIntroPictureWithoutGymInfoOrServer()
     {
         Assert.Contains(All<Image>(new Informatie(-1, Size)), i => i.Source is StreamImageSource);
+
+        // A server that does not answer: the page opens at once and falls back once it is gone.
+        var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        silent.Start();
+        Write("GYMInfo.txt", "http://127.0.0.1:" + ((System.Net.IPEndPoint)silent.LocalEndpoint).Port + "/");
+        var opening = Task.Run(() => new Informatie(-1, Size));
+        Assert.True(opening.Wait(5000));
+        silent.Stop();
+        Until(() => All<Image>(opening.Result).Any(i => i.Source is StreamImageSource));
     }
 }
