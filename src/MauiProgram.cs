@@ -682,12 +682,12 @@ namespace Jalvino
             try
             {
                 WebClient vidlink = new WebClient();
-                var x1 = vidlink.DownloadString(Preferences.Get("VID_Link", "http://203.0.113.30/VideoLink/") + RText + ".txt");
-                if (x1.Contains("http://") | x1.Contains("https://"))
+                var link = vidlink.DownloadString(Preferences.Get("VID_Link", "http://203.0.113.30/VideoLink/") + RText + ".txt");
+                if (link.Contains("http://") | link.Contains("https://"))
                 {
                     vid = new VidResult()
                     {
-                        url = x1,
+                        url = link,
                         Ok = true
                     };
                 }

@@ -102,11 +102,11 @@ namespace Jalvino
         {
             
 
-            var Main = new Mail(true, false);
-            Main.AcitvateCodeReady += Mail_AcitvateCodeReady;
+            var mail = new Mail(true, false);
+            mail.AcitvateCodeReady += Mail_AcitvateCodeReady;
 
 
-            await Navigation.PushAsync(Main);
+            await Navigation.PushAsync(mail);
 
 
         }

@@ -149,8 +149,8 @@ public partial class ImagePopUp : PopupPage
                 GridP[i].Children.Add(ImageIconen[i]);;
             }
 
-            var tox = new TapGestureRecognizer();
-            tox.Tapped += (s, e) =>
+            var tapSettings = new TapGestureRecognizer();
+            tapSettings.Tapped += (s, e) =>
             {
                 Navigation.PushAsync(new Settings());
                 // Removes the popup only while it is still on the popup stack, so a second tap
@@ -161,10 +161,10 @@ public partial class ImagePopUp : PopupPage
                 }
             };
 
-            GridP[2].GestureRecognizers.Add(tox);
+            GridP[2].GestureRecognizers.Add(tapSettings);
 
-            var tod = new TapGestureRecognizer();
-            tod.Tapped += (s, e) =>
+            var tapProfile = new TapGestureRecognizer();
+            tapProfile.Tapped += (s, e) =>
             {
                 var profile = new Profile(true);
                 profile.GoToManual += (sender, args) => App.GoToManual(profile, profile.QRHandler_QrResultAvailable);
@@ -174,7 +174,7 @@ public partial class ImagePopUp : PopupPage
                     PopupNavigation.RemovePageAsync(this);
                 }
             };
-            GridP[1].GestureRecognizers.Add(tod);
+            GridP[1].GestureRecognizers.Add(tapProfile);
             
 
             // Grid.Add takes column then row, so profile sits above settings in a single column.
@@ -341,19 +341,19 @@ public partial class ImagePopUp : PopupPage
                 };
                 stackLayout1.Children.Add(close);
 
-                var tox = new TapGestureRecognizer();
-                tox.Tapped += (s, e) =>
+                var tapSave = new TapGestureRecognizer();
+                tapSave.Tapped += (s, e) =>
                 {
                     Save(s, e, DaysLenght);
                 };
-                save.GestureRecognizers.Add(tox);
+                save.GestureRecognizers.Add(tapSave);
 
-                var tod = new TapGestureRecognizer();
-                tod.Tapped += (s, e) =>
+                var tapClose = new TapGestureRecognizer();
+                tapClose.Tapped += (s, e) =>
                 {
                     Exit(s, e);
                 };
-                close.GestureRecognizers.Add(tod);
+                close.GestureRecognizers.Add(tapClose);
 
             }
             catch (Exception)

@@ -64,7 +64,7 @@ public partial class Informatie : ContentPage
     private async void CreateInfo() {
 
         Grid GymTextGridBACK = new Grid();
-        bool ISbool = false;
+        bool isCard = false;
         try
         {
 
@@ -86,9 +86,9 @@ public partial class Informatie : ContentPage
             if (Lines[0].Contains("<img>"))
             {
                 GymTextGridBACK = GymTextGrid;
-                ISbool = true;
+                isCard = true;
             }
-            if (ISbool)
+            if (isCard)
             {
 
                 // Sizes scale against a 420-wide screen. A width of 840 gives a factor of 2 and
@@ -185,7 +185,7 @@ public partial class Informatie : ContentPage
                 StackDetails.Children.Add(More);
 
             }
-            if (!ISbool)
+            if (!isCard)
             {
 
                 Grid grid = new Grid { Padding = new Thickness(6, 0, 6, 0) };
@@ -225,8 +225,8 @@ public partial class Informatie : ContentPage
                         T = T.Replace("[", "");
                         T = T.Replace("]", "");
 
-                        LabelFont boxView = new LabelFont { Text = T, HorizontalTextAlignment = TextAlignment.Center, FontSize = 22, TextColor = IMGColor, FontAttributes = FontAttributes.Bold, };
-                        stack.Children.Add(boxView);
+                        LabelFont label = new LabelFont { Text = T, HorizontalTextAlignment = TextAlignment.Center, FontSize = 22, TextColor = IMGColor, FontAttributes = FontAttributes.Bold, };
+                        stack.Children.Add(label);
 
                     }
                     else if (line.Contains("{") && line.Contains("}"))
@@ -236,8 +236,8 @@ public partial class Informatie : ContentPage
                         T = T.Replace("{", "");
                         T = T.Replace("}", "");
 
-                        LabelFont boxView = new LabelFont { Text = T, HorizontalTextAlignment = TextAlignment.Center, FontSize = 17, TextColor = IMGColor, };
-                        stack.Children.Add(boxView);
+                        LabelFont label = new LabelFont { Text = T, HorizontalTextAlignment = TextAlignment.Center, FontSize = 17, TextColor = IMGColor, };
+                        stack.Children.Add(label);
 
                     }
                     else if (line.Contains("http") && line.Contains("://"))
@@ -309,7 +309,7 @@ public partial class Informatie : ContentPage
 
                     else if (line.Length > 0)
                     {
-                        var boxView = new LabelFont
+                        var label = new LabelFont
                         {
                             Text = line,
                             HorizontalTextAlignment = TextAlignment.Center,
@@ -317,7 +317,7 @@ public partial class Informatie : ContentPage
                             TextColor = Colors.Black
 
                         };
-                        stack.Children.Add(boxView);
+                        stack.Children.Add(label);
 
                     }
 
@@ -335,7 +335,7 @@ public partial class Informatie : ContentPage
         {
             // Any exception above ends up here, including a failed download or image fetch and a
             // bad link.
-            if (ISbool) {
+            if (isCard) {
                 GymTextGrid = GymTextGridBACK;
             }
             ZoomGrid.Children.Clear();

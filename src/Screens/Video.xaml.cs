@@ -154,16 +154,16 @@ public partial class Video
             }
 
 
-            List<double> l1 = new List<double>();
-            List<double> l2 = new List<double>();
+            List<double> heights = new List<double>();
+            List<double> widths = new List<double>();
             // The video area is capped at a 2:3 width-to-height ratio. Example: a 400x800 screen
             // with Miss 85 gives height min(715, 600) = 600 and width min(400, 533) = 400.
-            l1.Add(ScreenSize1.Height - Miss);
-            l1.Add(ScreenSize1.Width * 1.5);
-            l2.Add(ScreenSize1.Width);
-            l2.Add(ScreenSize1.Height / 1.5);
-                    VideoGrid.RowDefinitions.Add (new RowDefinition { Height = new GridLength(l1.Min()) });
-                    VideoGrid.ColumnDefinitions.Add (new ColumnDefinition { Width = new GridLength(l2.Min()) });
+            heights.Add(ScreenSize1.Height - Miss);
+            heights.Add(ScreenSize1.Width * 1.5);
+            widths.Add(ScreenSize1.Width);
+            widths.Add(ScreenSize1.Height / 1.5);
+                    VideoGrid.RowDefinitions.Add (new RowDefinition { Height = new GridLength(heights.Min()) });
+                    VideoGrid.ColumnDefinitions.Add (new ColumnDefinition { Width = new GridLength(widths.Min()) });
 
             MediaElementMain.ShouldAutoPlay = true;
             MediaElementMain.ShouldShowPlaybackControls = true;
