@@ -554,9 +554,8 @@ namespace Jalvino
                     // Voeg alle pre-cardio's toe.
                     if (day.PreCardio != null)
                     {
-                        foreach (Cardio indCardio in day.PreCardio)
+                        foreach (Cardio cardio in day.PreCardio)
                         {
-                            Cardio cardio = indCardio;
                             // The "0" fields sit in the Repetitions and HIR columns, so cardio
                             // lines follow the exercise column order. Distance is wrapped in '$'.
                             ToSave.Add(
@@ -571,9 +570,8 @@ namespace Jalvino
                     }
                     if (day.Exercises != null)
                     {
-                        foreach (Exercise indExercise in day.Exercises)
+                        foreach (Exercise exercise in day.Exercises)
                         {
-                            Exercise exercise = indExercise;
                             string ename = exercise.Name;
                             // An empty name is written as a single space so the first field is
                             // never empty.
@@ -592,9 +590,8 @@ namespace Jalvino
                     }
                     if (day.EndCardio != null)
                     {
-                        foreach (Cardio indCardio in day.EndCardio)
+                        foreach (Cardio cardio in day.EndCardio)
                         {
-                            Cardio cardio = indCardio;
                             ToSave.Add(string.Join(";", cardio.Name
                                 , "0"
                                 , cardio.Time

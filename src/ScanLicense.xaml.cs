@@ -173,8 +173,7 @@ namespace Jalvino
         /// </summary>
         internal void QRHandler_QrResultAvailable(object sender, EventArgs e)
         {
-            string[] WrongTerminal = {"",""};
-            if (sender.GetType().Equals(WrongTerminal.GetType()) & ((string[])sender).Length< 3)
+            if (sender.GetType().Equals(typeof(string[])) & ((string[])sender).Length< 3)
             {
                 GoToMain(((string[])sender)[1], new EventArgs());           
             }

@@ -133,36 +133,31 @@ namespace Jalvino
                     AutomationId = System.IO.Path.GetFileName(filepath).Substring(0, System.IO.Path.GetFileName(filepath).Length - 4),
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalTextAlignment = TextAlignment.Center,
-                    FontSize = (double)TextSize * 1.2,
+                    FontSize = TextSize * 1.2,
                     TextColor = IMGColor,
                     FontAttributes = FontAttributes.Bold
                 };
                 tiledContent.Add(title, 1, 0);
-
-                Image x = new Image();
-                Image delete = new Image();
 
                 Image icon = new Image
                 {
                     Source = "open_training.png",
                     HorizontalOptions = LayoutOptions.Center,
                 };
-                x = icon;
 
-                Image icon1 = new Image
+                Image delete = new Image
                 {
                     Source = "afvalbak.png",
                     HorizontalOptions = LayoutOptions.Center,
                 };
-                delete = icon1;
 
                 icon.Behaviors.Add(ACCColorbehavior);
-                icon1.Behaviors.Add(ACCColorbehavior);
+                delete.Behaviors.Add(ACCColorbehavior);
                 icon.Scale = 1;
                 delete.Scale = 1;
 
                 tiledContent.Add(icon, 0, 0);
-                tiledContent.Add(icon1, 2, 0);
+                tiledContent.Add(delete, 2, 0);
                 var tapGestureRecognizer = new TapGestureRecognizer();
                 tapGestureRecognizer.Tapped += (s, ea) =>
                 {

@@ -98,7 +98,7 @@ namespace Jalvino.Screens
                         Label = Labels[i],
                         Color = SKColor.Parse("#001338")
                     };
-                    entry.ValueLabel = Values[i].ToString();
+                    entry.ValueLabel = Values[i];
                 }
                 else
                 {

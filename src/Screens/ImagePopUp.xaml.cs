@@ -146,7 +146,7 @@ public partial class ImagePopUp : PopupPage
                 GridP[i].Children.Add(img[i]);
                 GridP[i].Children.Add(Filter[i]);
                 ImageIconen[i].Scale = 0.35;
-                GridP[i].Children.Add(ImageIconen[i]);;
+                GridP[i].Children.Add(ImageIconen[i]);
             }
 
             var tapSettings = new TapGestureRecognizer();

@@ -310,10 +310,9 @@ namespace Jalvino.Screens {
         }
 
         internal void QRHandler_QrResultAvailable(object sender, EventArgs e) {
-            string [] stringArray = { "", "" };
             // sender must be a string array. Fewer than three entries means success and closes the
             // mail page. Otherwise the entries are the alert title, message and button texts.
-            if (sender.GetType().Equals(stringArray.GetType()) & ((string[])sender).Length < 3) { 
+            if (sender.GetType().Equals(typeof(string[])) & ((string[])sender).Length < 3) { 
                 if (Navigation.NavigationStack.Contains(mail)) {
                     Navigation.RemovePage(mail);
                 }

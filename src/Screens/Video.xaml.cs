@@ -100,8 +100,8 @@ public partial class Video
                     // Otherwise the id is "day;item", e.g. "2;4" gives Days[2], item 4. A missing
                     // or non-numeric part throws and ends in the catch below.
                     string[] ExID = AID.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                    int x = (int)Convert.ToInt32(ExID[0]);
-                    int y = (int)Convert.ToInt32(ExID[1]);
+                    int x = Convert.ToInt32(ExID[0]);
+                    int y = Convert.ToInt32(ExID[1]);
 
                     Workout MyTempWorkout = new Workout();
                     if(isWeek == true)
